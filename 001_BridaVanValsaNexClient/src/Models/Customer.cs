@@ -1,0 +1,97 @@
+using System;
+
+using Xamarin.Forms;
+
+using SQLite;
+
+using BridaVan.ValsaNex.Client.Enums;
+
+
+namespace BridaVan.ValsaNex.Client.Models
+{
+    public class Customer
+    {
+        private string _lastName;
+
+        [PrimaryKey]
+		public Guid GUID { get; set; }
+		public Guid AccountGUID { get; set; }
+
+		public string FirstName { get; set; }
+		/// <summary>
+		/// The getter never returns null; an unset last name reads as empty.
+		/// </summary>
+		public string LastName
+		{
+			get
+			{
+				if(_lastName == null)
+				{
+					_lastName = string.Empty;
+				}
+
+				return _lastName;
+			}
+
+			set
+			{
+				_lastName = value;
+			}
+		}
+
+		public string Phone { get; set; }
+		public string Email { get; set; }
+
+		public string Notes { get; set; }
+        public bool IsActive { get; set; }
+		public DateTime Modified { get; set; }
+        public bool HasImage { get; set; }
+
+		public string SquareId { get; set; }
+
+        /// <summary>
+        /// The GUID starts empty, unlike Appointment, so SetCustomer rejects customers that have
+        /// not been given one.
+        /// </summary>
+        public Customer()
+        {
+            GUID = Guid.Empty;
+            IsActive = true;
+			Modified = DateTime.UtcNow;
+        }
+
+		public string GetFullName()
+		{
+			string fullName = FirstName;
+
+			// With no last name the result is just FirstName, which may be null.
+			if(!string.IsNullOrEmpty(LastName))
+			{
+				fullName += " " + LastName;
+			}
+
+			return fullName;
+		}
+
+		public string GetPictureUrl()
+		{
+			if(HasImage)
+			{
+				// Modified is added as a query value so that a changed image gets a new URL.
+				return Settings.AzureBlogImageBaseUrl + GUID + "?m=" + Modified;
+			}
+			else
+			{
+				return null;
+			}
+		}
+
+		#region Helpers
+		internal string GetPhoneNumberDigits()
+		{
+			PhoneNumber phoneNumber = new PhoneNumber();
+			return phoneNumber.GetRawDigits(Phone);
+		}
+		#endregion
+	}
+}

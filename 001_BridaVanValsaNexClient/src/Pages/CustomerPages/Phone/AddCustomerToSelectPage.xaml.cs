@@ -1,0 +1,74 @@
+using System;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+using BridaVan.ValsaNex.Client.Models;
+
+namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
+{
+	public partial class AddCustomerToSelectPage : ContentPage
+	{
+		public SelectCustomerPage _selectCustomerPage;
+
+		public Theme Theme
+		{
+			get
+			{
+				return Theme.Instance;
+			}
+		}
+
+		public AddCustomerToSelectPage (SelectCustomerPage selectCustomerPage)
+		{
+			InitializeComponent ();
+			_selectCustomerPage = selectCustomerPage;
+
+			NavigationPage.SetHasNavigationBar(this, false);
+
+			NavigationView.Init(Navigation);
+			HeaderView.Init(useBackArrow: true);
+			HeaderView.HideSyncIcons();
+
+			BindingContext = this;
+
+			// The header button opens the navigation overlay, which spans all three rows and is
+			// declared last so it draws on top.
+			HeaderView.HeaderButton_Tapped += NavigationView.ShowNavigationView;
+			HeaderView.HeaderBackButton_Tapped += (sender, e) =>
+			{
+				Device.BeginInvokeOnMainThread(() => { Navigation.PopAsync(true); });
+			};
+
+			AddCustomerView.OnCustomerCreated += AddCustomerView_OnCustomerCreated;
+			AddCustomerView.OnUnauthorizedAccessExceptionOccured += AddCustomerView_OnUnauthorizedAccessExceptionOccured;
+			AddCustomerView.OnNavigateToPage += AddCustomerView_OnNavigateToPage;
+			AddCustomerView.OnDisplayAlert += (sender, message) => { DisplayAlert(Settings.AppName, message, "Ok"); };
+		}
+
+		private async void AddCustomerView_OnCustomerCreated(object sender, Customer customer)
+		{
+			// Push the customer's page before removing this one so the stack never drops to the
+			// picker underneath in between; the picker is told last, once this page is gone.
+			await Navigation.PushAsync(new CustomerPage(customer));
+			Navigation.RemovePage(this);
+			_selectCustomerPage.OnCustomerAdded(customer);
+		}
+
+		private async void AddCustomerView_OnUnauthorizedAccessExceptionOccured(object sender, EventArgs e)
+		{
+			await Navigation.PushAsync(new Pages.LoginPages.LoginOrSignUpPage());
+		}
+
+		private void AddCustomerView_OnNavigateToPage(object sender, Page page)
+		{
+			var useModalNavigation = false;
+			// Only Android passes true as PushAsync's second argument; every other platform passes
+			// false.
+			if (Device.RuntimePlatform == "Android")
+			{
+				useModalNavigation = true;
+			}
+			Navigation.PushAsync(page, useModalNavigation);
+		} 
+	}
+}

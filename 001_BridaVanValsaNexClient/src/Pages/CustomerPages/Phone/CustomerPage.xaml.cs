@@ -1,0 +1,468 @@
+using BridaVan.ValsaNex.Client.Controllers;
+using BridaVan.ValsaNex.Client.Models;
+using BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone;
+using BridaVan.ValsaNex.Client.Pages.CheckoutPages.Phone;
+using BridaVan.ValsaNex.Client.Pages.CustomerPages.ViewModels;
+using BridaVan.ValsaNex.Client.Pages.ImageCropPages;
+using BridaVan.ValsaNex.Client.Pages.LoginPages;
+using BridaVan.ValsaNex.Client.Pages.SalesHistoryPages.Phone;
+using System;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using Microsoft.Azure.Mobile.Analytics;
+using Plugin.Media;
+using Plugin.Media.Abstractions;
+using Plugin.Messaging;
+using BridaVan.ValsaNex.Client.Messaging;
+
+namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
+{
+	public partial class CustomerPage : ContentPage, ICropParentPage
+	{
+		readonly CustomerController _controller;
+
+		CustomerViewModel _viewModel;
+		bool _didAppear;
+
+		public Theme Theme
+		{
+			get { return Theme.Instance; }
+		}
+
+		public SVG SVG
+		{
+			get { return SVG.Instance; }
+		}
+
+		public FontSize FontSize
+		{
+			get { return FontSize.Instance; }
+		}
+
+		public CustomerViewModel ViewModel
+		{
+			get { return _viewModel; }
+			set
+			{
+				_viewModel = value;
+				OnPropertyChanged("ViewModel");
+			}
+		}
+
+		/// <summary>
+		/// Hides Page.IsBusy so this page raises its own change notification for the bindings on
+		/// "IsBusy".
+		/// </summary>
+		public new bool IsBusy
+		{
+			get
+			{
+				return base.IsBusy;
+			}
+			set
+			{
+				base.IsBusy = value;
+				OnPropertyChanged("IsBusy");
+			}
+		}
+
+		public CustomerPage(Customer customer)
+		{
+			InitializeComponent();
+
+			_controller = new CustomerController();
+			ViewModel = new CustomerViewModel(customer);
+
+			NavigationPage.SetHasNavigationBar(this, false);
+
+			NavigationView.Init(Navigation);
+
+			HeaderView.Init(true);
+			// The page is its own binding context, so XAML binds to ViewModel, Theme, SVG and
+			// FontSize through it.
+			BindingContext = this;
+
+			HeaderView.HeaderButton_Tapped += NavigationView.ShowNavigationView;
+			HeaderView.HeaderActionButton_Tapped += HeaderView_EditButton_Tapped;
+			HeaderView.HeaderSyncButton_Tapped += (sender, e) =>
+			{
+				OnLoad();
+			};
+
+			HeaderView.ShowEditButton();
+			HeaderView.HeaderBackButton_Tapped += (sender, e) =>
+			{
+				Navigation.PopAsync(true);
+			};
+
+			CheckoutButton.GestureRecognizers.Add(new TapGestureRecognizer {
+				Command = new Command(() => CheckoutButton_Tapped(this, new EventArgs()))
+			});
+
+			SalesHistoryButton.GestureRecognizers.Add(new TapGestureRecognizer {
+				Command = new Command(() => SalesHistoryButton_Tapped(this, new EventArgs()))
+			});
+
+			ImageButton.GestureRecognizers.Add(new TapGestureRecognizer
+			{
+				Command = new Command(() => CustomerImageButton_Tapped(this, new EventArgs()))
+			});
+
+			AppointmentsButton.GestureRecognizers.Add(new TapGestureRecognizer
+			{
+				Command = new Command(() => AppointmentsButton_Tapped(this, new EventArgs()))
+			});
+
+			CallButton.GestureRecognizers.Add(new TapGestureRecognizer
+			{
+				Command = new Command(() => CallButton_Tapped(this, new EventArgs()))
+			});
+
+			TextMessageButton.GestureRecognizers.Add(new TapGestureRecognizer
+			{
+				Command = new Command(() => TextMessageButton_Tapped(this, new EventArgs()))
+			});
+
+			MessagingCenter.Subscribe<MessageDispatch, Customer>(this, MessageDispatch.CustomerUpdatedMsgKey, MessageDispatch_CustomerUpdated);
+		}
+
+		/// <summary>
+		/// Fires for every customer update in the app, so updates for other customers are ignored.
+		/// An inactive customer closes this page without animation. An active one reloads from the
+		/// controller.
+		/// </summary>
+		void MessageDispatch_CustomerUpdated(MessageDispatch sender, Customer customer)
+		{
+			if (customer.GUID != ViewModel.CustomerGUID)
+				return;
+
+			if (customer.IsActive)
+			{
+				OnLoad();
+				return;
+			}
+
+			// MessagingCenter may deliver on a background thread, so navigation is posted to the
+			// main thread.
+			Device.BeginInvokeOnMainThread(() =>
+			{
+				Navigation.PopAsync(false);
+			});
+		}
+
+		void SalesHistoryButton_Tapped(object sender, EventArgs e)
+		{
+			Page newPage;
+			newPage = new CustomerSalesHistoryPage(_viewModel.GetCustomer());
+			Navigation.PushAsync(newPage, true);
+			Analytics.TrackEvent("Customer Sales history button clicked");
+		}
+
+		void CheckoutButton_Tapped(object sender, EventArgs e)
+		{
+			Page newPage;
+			newPage = new CheckoutCustomerPage(ViewModel.GetCustomer());
+			Navigation.PushAsync(newPage, true);
+			Analytics.TrackEvent("Customer, Checkout button clicked");
+		}
+
+		protected override void OnAppearing()
+		{
+			base.OnAppearing();
+
+			// OnAppearing also fires when returning from pushed or modal pages. The flag limits
+			// the initial load to the first appearance. Later refreshes come from the sync button
+			// or the update message.
+			if (_didAppear)
+				return;
+			_didAppear = true;
+
+			OnLoad();
+		}
+
+		/// <summary>
+		/// Reloads the customer off the UI thread and replaces the whole view model, which raises a
+		/// ViewModel change for the bindings. If the customer is missing or inactive, the page pops
+		/// instead.
+		/// </summary>
+		public void OnLoad()
+		{
+			Task.Factory.StartNew(() =>
+			{
+				var customer = _controller.GetCustomer(ViewModel.CustomerGUID);
+				Device.BeginInvokeOnMainThread(() =>
+				{
+					if (customer == null || !customer.IsActive)
+					{
+						Navigation.PopAsync(true);
+						return;
+					}
+					ViewModel = new CustomerViewModel(customer);
+				});
+			});
+		}
+
+		async void HeaderView_EditButton_Tapped(object sender, EventArgs e)
+		{
+			var customer = ViewModel.GetCustomer();
+
+			Page newPage;
+			newPage = new CreateCustomerPage(customer);
+			await Navigation.PushModalAsync(newPage, true);
+		}
+
+		void AppointmentsButton_Tapped(object sender, EventArgs e)
+		{
+			Page newPage = new AppointmentsPage(_viewModel.GetCustomer());
+			Navigation.PushAsync(newPage, true);
+			Analytics.TrackEvent("Customer, appointments button clicked");
+		}
+
+		/// <summary>
+		/// The action sheet includes Cancel, and a dismissed sheet may return null. Anything other
+		/// than Cancel or Camera falls through to the library picker.
+		/// </summary>
+		async void CustomerImageButton_Tapped(object sender, EventArgs e)
+		{
+			var response = await DisplayActionSheet("Get Photo from", "Cancel", "", "Library", "Camera");
+			if (String.Equals(response, "Cancel", StringComparison.OrdinalIgnoreCase))
+				return;
+
+			var useCamera = String.Equals(response, "Camera", StringComparison.OrdinalIgnoreCase);
+			try
+			{
+				IsBusy = true;
+
+				var file = await GetPicture(useCamera);
+				// A null file means the user backed out of the camera or picker, or the library is
+				// unsupported.
+				if (file == null)
+					return;
+
+				// Set before pushing the crop page so navigation code elsewhere can tell this push
+				// was intentional.
+				NavigationService.JustNavigated = true;
+				Page newPage;
+				newPage = new CropPhotoSelectorPage(
+					this,
+					file.Path
+				);
+				await Navigation.PushModalAsync(newPage, true);
+			}
+			catch (ModalException ex)
+			{
+				await DisplayAlert(Settings.AppName, ex.Message, "Ok");
+			}
+			catch (UnauthorizedAccessException)
+			{
+				Page newPage;
+				newPage = new LoginOrSignUpPage();
+				await Navigation.PushAsync(newPage, true);
+			}
+			catch (ServerException)
+			{ }
+			catch (Exception)
+			{
+				await DisplayAlert(Settings.AppName, Settings.UnexpectedError, "Ok");
+			}
+			finally
+			{
+				IsBusy = false;
+			}
+		}
+
+		async Task<MediaFile> GetPicture(bool useCamera)
+		{
+			// The media plugin must be initialized before its capability flags or capture methods
+			// are used.
+			await CrossMedia.Current.Initialize();
+
+			// Both options request the plugin's Small size to keep the upload payload down.
+			var pictureOptions = new PickMediaOptions
+			{
+				PhotoSize = PhotoSize.Small
+			};
+			var cameraOptions = new StoreCameraMediaOptions
+			{
+				PhotoSize = PhotoSize.Small
+			};
+
+			if (useCamera)
+			{
+				return await CrossMedia.Current.TakePhotoAsync(cameraOptions);
+			}
+
+			if (!CrossMedia.Current.IsPickPhotoSupported)
+			{
+				await DisplayAlert(
+					"Photo library not supported",
+					"but don't let this bother you, I know how to find you.",
+					"Ok"
+				);
+				return null;
+			}
+
+			return await CrossMedia.Current.PickPhotoAsync(pictureOptions);
+		}
+
+		/// <summary>
+		/// Called by the crop page with the cropped image bytes. The upload runs on a worker task
+		/// so the UI thread is not blocked. Errors are marshalled back to the main thread before
+		/// any alert or navigation.
+		/// </summary>
+		public void OnImageCropped(byte[] imageBytes)
+		{
+			Device.BeginInvokeOnMainThread(() =>
+			{
+				Task.Factory.StartNew(() =>
+				{
+					try
+					{
+						_controller.SetPhoto(
+							ViewModel.CustomerGUID,
+							imageBytes,
+							OnImageUploadedToAzure
+						);
+						// Returning here skips the catch blocks. The finally block still clears
+						// IsBusy, even though OnImageUploadedToAzure may not have run yet.
+						return;
+					}
+					catch (ModalException ex)
+					{
+						Device.BeginInvokeOnMainThread(() =>
+						{
+							DisplayAlert(Settings.AppName, ex.Message, "Ok");
+						});
+					}
+					catch (UnauthorizedAccessException)
+					{
+						Device.BeginInvokeOnMainThread(() =>
+						{
+							Navigation.PushAsync(new LoginOrSignUpPage(), true);
+						});
+					}
+					catch (ServerException)
+					{
+						return;
+					}
+					catch (Exception)
+					{
+						Device.BeginInvokeOnMainThread(() =>
+						{
+							DisplayAlert(Settings.AppName, Settings.UnexpectedError, "Ok");
+						});
+					}
+					finally
+					{
+						IsBusy = false;
+					}
+				});
+			});
+		}
+
+		/// <summary>
+		/// Upload-complete callback passed to SetPhoto. Re-fetches the customer on a worker thread,
+		/// rebuilds the view model and broadcasts the update so other pages refresh. IsBusy is
+		/// cleared in finally whether the fetch succeeds or fails.
+		/// </summary>
+		void OnImageUploadedToAzure()
+		{
+			Task.Factory.StartNew(() =>
+			{
+				try
+				{
+					var customer = _controller.CustomerUpdatedPicture(ViewModel.CustomerGUID);
+					Device.BeginInvokeOnMainThread(() =>
+					{
+						ViewModel = new CustomerViewModel(customer);
+						var dispatch = new MessageDispatch();
+						dispatch.OnCustomerUpdated(customer);
+					});
+					return;
+				}
+				catch (ModalException ex)
+				{
+					Device.BeginInvokeOnMainThread(() =>
+					{
+						DisplayAlert(Settings.AppName, ex.Message, "Ok");
+					});
+				}
+				catch (UnauthorizedAccessException)
+				{
+					Device.BeginInvokeOnMainThread(() =>
+					{
+						Navigation.PushAsync(new LoginOrSignUpPage(), true);
+					});
+				}
+				catch (ServerException)
+				{
+					return;
+				}
+				catch (Exception)
+				{
+					Device.BeginInvokeOnMainThread(() =>
+					{
+						DisplayAlert(Settings.AppName, Settings.UnexpectedError, "Ok");
+					});
+				}
+				finally
+				{
+					IsBusy = false;
+				}
+			});
+		}
+
+		void TextMessageButton_Tapped(object sender, EventArgs e)
+		{
+			var customer = ViewModel.GetCustomer();
+			// Nothing happens with no customer or a blank phone. The SMS is sent to the
+			// digits-only form of the number.
+			if (customer == null ||
+			    String.IsNullOrWhiteSpace(customer.Phone))
+				return;
+
+			var messenger = CrossMessaging.Current.SmsMessenger;
+			if (!messenger.CanSendSms)
+				return;
+
+			try
+			{
+				messenger.SendSms(customer.GetPhoneNumberDigits(), null);
+			}
+			catch (Exception)
+			{
+				return;
+			}
+			finally
+			{
+				// The event is tracked in finally, so it is logged even when SendSms throws.
+				Analytics.TrackEvent("Customer text button clicked");
+			}
+		}
+
+		void CallButton_Tapped(object sender, EventArgs e)
+		{
+			var customer = ViewModel.GetCustomer();
+			if (customer == null ||
+			    String.IsNullOrWhiteSpace(customer.Phone))
+				return;
+
+			var messenger = CrossMessaging.Current.PhoneDialer;
+			if (!messenger.CanMakePhoneCall)
+				return;
+
+			try
+			{
+				messenger.MakePhoneCall(customer.GetPhoneNumberDigits(), customer.GetFullName());
+			}
+			catch (Exception)
+			{
+				// The event is only tracked when MakePhoneCall throws. A successful call is not
+				// recorded.
+				Analytics.TrackEvent("Customer phone button clicked");
+				return;
+			}
+		}
+	}
+}

@@ -1,0 +1,68 @@
+using Xamarin.Forms;
+using BridaVan.ValsaNex.Client.Authentication;
+using System;
+
+namespace BridaVan.ValsaNex.Client.Views.Phone
+{
+    public partial class SquareLoginView : ContentView
+	{
+        AuthenticationService _authService;
+
+        public SVG SVG { get { return BridaVan.ValsaNex.Client.SVG.Instance; } }
+        public Theme Theme { get { return BridaVan.ValsaNex.Client.Theme.Instance; } }
+
+        public SquareLoginView()
+        {
+            InitializeComponent();
+
+            _authService = new AuthenticationService();
+            _authService.OnAuthenticationCompleted += _authService_OnAuthenticationCompleted;
+
+            TapGestureRecognizer tapGestureRecognizer = new TapGestureRecognizer();
+            tapGestureRecognizer.Tapped += SquareLoginButton_Tapped;
+            SquareLoginButton.GestureRecognizers.Add(tapGestureRecognizer);
+
+            IsVisible = !IsUserIsLoggedIn();
+
+            // The XAML binds Theme.ColorFour and the SVG properties against this view, so without
+            // this line those bindings resolve against an inherited context.
+            this.BindingContext = this;
+        }
+
+        void SquareLoginButton_Tapped(object sender, EventArgs e)
+        {
+            if (IsUserIsLoggedIn())
+            {
+                // The user may have signed in elsewhere since the last check; the tap just hides
+                // the banner instead of starting a second sign-in.
+                IsVisible = false;
+            }
+            else
+            {
+                _authService.ShowSquareLoginPresenter();
+            }
+        }
+
+        void _authService_OnAuthenticationCompleted(object sender, EventArgs e)
+        {
+            // Re-checked on every completion, so a cancelled or failed sign-in leaves the banner
+            // visible.
+            IsVisible = !IsUserIsLoggedIn();
+        }
+
+        private bool IsUserIsLoggedIn()
+        {        
+            // Signed in without Square credentials still counts as logged out, so the banner stays
+            // shown.
+            if (!_authService.User.IsAuthenticated())
+            {
+                return false;
+            }
+            if (_authService.User.Credentials.Square == null)
+            {
+                return false;
+            }
+            return true;
+        }
+    }
+}
