@@ -4,7 +4,6 @@ using BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone;
 using BridaVan.ValsaNex.Client.SquarePointOfSale;
 using BridaVan.ValsaNex.Client.Pages;
 using Plugin.InAppBilling;
-using BridaVan.ValsaNex.Client.Pages.Loyalty;
 
 namespace BridaVan.ValsaNex.Client
 {

@@ -10,5 +10,6 @@ namespace BridaVan.ValsaNex.Client.Enums
         Blue,
         Green,
         Purple,
+        None = NotSet,
     }
 }

@@ -10,5 +10,6 @@ namespace BridaVan.ValsaNex.Client.Enums
         Facebook,
         Instagram,
         LinkedIn,
+        None = NotSet,
     }
 }

@@ -9,5 +9,6 @@ namespace BridaVan.ValsaNex.Client.Enums
         Unauthorized,
         ExpiredSubscription,
         UnauthorizedSquare,
+        Generic = Default,
     }
 }

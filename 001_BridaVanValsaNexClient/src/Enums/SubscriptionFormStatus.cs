@@ -10,5 +10,6 @@ namespace BridaVan.ValsaNex.Client.Enums
         Expired,
         Submitted,
         FailedSubscriptionValidation,
+        NotSubscribed = NotSet,
     }
 }

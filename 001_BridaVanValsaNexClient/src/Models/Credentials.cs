@@ -1,5 +1,7 @@
 using Xamarin.Auth;
 
+using BridaVan.ValsaNex.Client.Enums;
+
 namespace BridaVan.ValsaNex.Client.Models
 {
 	/// <summary>
@@ -15,5 +17,12 @@ namespace BridaVan.ValsaNex.Client.Models
 	{
 		public string MerchantId { get; internal set; }
 		public string AuthToken { get; set; }
+	}
+
+	public class LoginCredentials
+	{
+		public string UserId { get; set; }
+		public string AuthToken { get; set; }
+		public AuthTokenProvider AuthTokenProvider { get; set; }
 	}
 }

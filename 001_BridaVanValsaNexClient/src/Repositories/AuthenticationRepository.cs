@@ -1,10 +1,8 @@
 using System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
-using BridaVan.ValsaNex.Client.Repositories.Responses;
 using System.Linq;
 using BridaVan.ValsaNex.Client.Models;
-using BridaVan.ValsaNex.Client.Auth;
 using Models = BridaVan.ValsaNex.Client.Models;
 using BridaVan.ValsaNex.Client.Enums;
 

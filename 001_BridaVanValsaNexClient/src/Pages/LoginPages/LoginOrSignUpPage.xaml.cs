@@ -16,7 +16,7 @@ namespace BridaVan.ValsaNex.Client.Pages.LoginPages
             // With no navigation bar, HeaderView stands in as the top bar.
             NavigationPage.SetHasNavigationBar(this, false);
 
-            HeaderView.Init(hasBackButton: false);
+            HeaderView.Init(showBackButton: false);
             HeaderView.HideMenuIcon();
             HeaderView.HideSyncIcons();
             FooterView.UseLightText();

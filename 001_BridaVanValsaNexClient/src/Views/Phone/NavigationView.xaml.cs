@@ -1,8 +1,14 @@
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Plugin.Media;
-using Plugin.Media.Abstractions;
+using BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone;
+using BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone;
+using BridaVan.ValsaNex.Client.Pages.SalesHistoryPages.Phone;
+using BridaVan.ValsaNex.Client.Pages.AccountPages.Phone;
+using BridaVan.ValsaNex.Client.Pages.LoginPages;
+using BridaVan.ValsaNex.Client.Authentication;
+using Plugin.Share;
+using Plugin.Share.Abstractions;
 
 namespace BridaVan.ValsaNex.Client.Views.Phone
 {
@@ -27,86 +33,77 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
             FooterView.UseLightText();
 
             HeaderView.HeaderButton_Tapped += HeaderView_HeaderButton_Tapped;
-            var tap = new TapGestureRecognizer();
-            tap.Tapped += CalendarButton_Tapped;
-            CalendarButton.GestureRecognizers.Add(tap);
-            tap = new TapGestureRecognizer();
-            tap.Tapped += CustomersButton_Tapped;
-            CustomersButton.GestureRecognizers.Add(tap);
-            tap = new TapGestureRecognizer();
-            tap.Tapped += SalesHistoryButton_Tapped;
-            SalesButton.GestureRecognizers.Add(tap);
-            tap = new TapGestureRecognizer();
-            tap.Tapped += SignoutButton_Tapped;
-            SignoutButton.GestureRecognizers.Add(tap);
-            tap = new TapGestureRecognizer();
-            tap.Tapped += AccountButton_Tapped;
-            AccountButton.GestureRecognizers.Add(tap);
-            tap = new TapGestureRecognizer();
-            tap.Tapped += FeedbackButton_Tapped;
-            FeedbackButton.GestureRecognizers.Add(tap);
-            tap = new TapGestureRecognizer();
-            tap.Tapped += PrivacyButton_Tapped;
-            PrivacyButton.GestureRecognizers.Add(tap);
-            tap = new TapGestureRecognizer();
-            tap.Tapped += ShareButton_Tapped;
-            ShareButton.GestureRecognizers.Add(tap);
+        }
+
+        async void Handle_Clicked(object sender, EventArgs e)
+        {
+            // The menu closes only after the page push finishes, so it stays on screen during the
+            // transition.
+            await _navigation.PushAsync(new CalendarPage(true), true);
+            CloseNavigationView();
+        }
+
+        async void Handle_Clicked1(object sender, EventArgs e)
+        {
+            await _navigation.PushAsync(new CustomersPage(), true);
+            CloseNavigationView();
+        }
+
+        async void Handle_Clicked2(object sender, EventArgs e)
+        {
+            await _navigation.PushAsync(new SalesHistoryPage(), true);
+            CloseNavigationView();
+        }
+
+        async void Handle_Clicked3(object sender, EventArgs e)
+        {
+            await _navigation.PushAsync(new AccountPage(), true);
+            CloseNavigationView();
+        }
+
+        async void Handle_Clicked4(object sender, EventArgs e)
+        {
+            var authenticationService = new AuthenticationService();
+            authenticationService.LogOut();
+            var loginPage = new LoginOrSignUpPage();
+            await _navigation.PushAsync(loginPage, true);
+            // Hidden at once without the fade; Opacity is reset to 0 so the next
+            // ShowNavigationView fades in from fully transparent.
+            this.IsVisible = false;
+            this.Opacity = 0;
         }
 
         /// <summary>
-        /// Each navigation handler closes the panel first, so it is already hidden and the status
-        /// bar is back to normal when the modal page opens.
+        /// When the device cannot send email, nothing happens and the user gets no message.
         /// </summary>
-        private async void SalesHistoryButton_Tapped(object sender, EventArgs e)
+        void Handle_Clicked5(object sender, EventArgs e)
         {
-            CloseNavigationView();
-
-            await _navigation.PushModalAsync(new SalesPage());
+            var task = Plugin.Messaging.CrossMessaging.Current.EmailMessenger;
+            if (task.CanSendEmail)
+            {
+                // The subject names the app and the runtime platform, so feedback can be sorted by
+                // platform.
+                task.SendEmail(Settings.SupportEmail, string.Format("Feedback {0} on {1}", Settings.AppName, Device.RuntimePlatform), null);
+            }
         }
 
-        private async void CustomersButton_Tapped(object sender, EventArgs e)
+        void Handle_Clicked6(object sender, EventArgs e)
         {
-            CloseNavigationView();
-
-            // Show the appropriate view
-            await _navigation.PushModalAsync(new CustomerListPage());
+            Device.OpenUri(new Uri(Settings.PrivacyUrl));
         }
 
-        private async void CalendarButton_Tapped(object sender, EventArgs e)
+        async void Handle_Clicked7(object sender, EventArgs e)
         {
-            CloseNavigationView();
-
-            await _navigation.PushModalAsync(new CalendarPage());
-        }
-
-        private async void AccountButton_Tapped(object sender, EventArgs e)
-        {
-            CloseNavigationView();
-
-            await _navigation.PushModalAsync(new ProfilePage());
-        }
-
-        /// <summary>
-        /// Signs out by wiping stored settings, but first reads the saved business name and
-        /// password and writes them back after the wipe, so the login page can still offer them.
-        /// </summary>
-        private async void SignoutButton_Tapped(object sender, EventArgs e)
-        {
-            CloseNavigationView();
-
-            string user = Settings.GetStorage(Settings.UserBusinessName);
-            string pass = Settings.GetStorage(Settings.UserBusinessPassword);
-            // Every stored value except the two just read is lost here; any other setting that
-            // must survive sign-out has to be saved and restored the same way.
-            Settings.ClearAllStorage();
-            Settings.SaveStorage(Settings.UserBusinessName, user);
-            Settings.SaveStorage(Settings.UserBusinessPassword, pass);
-
-            ClearNotifications();
-
-            // Replacing MainPage drops the whole navigation stack, so no modal page opened from
-            // this panel stays reachable after sign-out.
-            App.Current.MainPage = new NavigationPage(new LoginSignupPage());
+	        // On platforms without share support, the tap does nothing.
+	        if (CrossShare.IsSupported)
+	        {
+		        await CrossShare.Current.Share(new ShareMessage
+		        {
+			        Title = Settings.AppName + " App",
+			        Text = Settings.ShareWebsiteMessage,
+			        Url = Settings.Website
+		        });
+	        }
         }
 
         /// <summary>
@@ -120,8 +117,10 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 
         public async void ShowNavigationView(object sender, EventArgs e)
         {
-            App.LightStatusBar();
-            await _navigation.PushModalAsync(new NavigationPage(new NavigationPage()));
+			// Must be made visible before fading in, or the animation runs on a hidden view.
+			IsVisible = true;
+			App.DarkStatusBar();
+			await this.FadeTo(1.00, 200, Easing.CubicIn);
         }
 
         private void HeaderView_HeaderButton_Tapped(object sender, EventArgs e)
@@ -129,46 +128,12 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
             this.CloseNavigationView();
         }
 
-        /// <summary>
-        /// Hides the panel without removing it. IsVisible and Opacity are set together because the
-        /// constructor starts from the same pair of values.
-        /// </summary>
-        private void CloseNavigationView()
-        {
-            App.NormalStatusBar();
-            this.IsVisible = false;
-            this.Opacity = 0;
-        }
-
-        /// <summary>
-        /// When the device cannot send email, nothing happens and the user gets no message.
-        /// </summary>
-        private void FeedbackButton_Tapped(object sender, EventArgs e)
-        {
-            var task = Plugin.Messaging.CrossMessaging.Current.EmailMessenger;
-            if (task.CanSendEmail)
-            {
-                // The subject names the app and the runtime platform, so feedback can be sorted by
-                // platform.
-                task.SendEmail(Settings.SupportEmail, string.Format("Feedback {0} on {1}", Settings.AppName, Device.RuntimePlatform), null);
-            }
-        }
-
-        private void PrivacyButton_Tapped(object sender, EventArgs e)
-        {
-            Device.OpenUri(new Uri(Settings.PrivacyUrl));
-        }
-
-        /// <summary>
-        /// Returns quietly when no share service exists or it cannot share content.
-        /// </summary>
-        private async void ShareButton_Tapped(object sender, EventArgs e)
-        {
-            var task = Plugin.Share.CrossShare.Current;
-            if (task == null || !task.CanShareContent)
-                return;
-
-            await task.Share(subject: null, message: Settings.FormattedStr(name: "share"), title: null);
-        }
+		public async void CloseNavigationView()
+		{
+			App.NormalStatusBar();
+			await this.FadeTo(0.0, 200, Easing.CubicOut);
+			// Hidden only after the fade completes; hiding first would skip the visible fade-out.
+			IsVisible = false;
+		}
     }
 }

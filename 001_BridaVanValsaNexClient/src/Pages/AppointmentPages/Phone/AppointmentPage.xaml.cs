@@ -5,8 +5,6 @@ using BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone;
 using BridaVan.ValsaNex.Client.Pages.LoginPages;
 using BridaVan.ValsaNex.Client.Pages.AppointmentPages.ViewModels;
 using BridaVan.ValsaNex.Client.Pages.CustomerPages;
-using Plugin.Media;
-using Plugin.Media.Abstractions;
 using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;
@@ -108,6 +106,9 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
             var customerTap = new TapGestureRecognizer();
             customerTap.Tapped += CustomerButton_Tapped;
             CustomerButton.GestureRecognizers.Add(customerTap);
+            var customerImageTap = new TapGestureRecognizer();
+            customerImageTap.Tapped += (sender, e) => OnCustomerTapped();
+            CustomerImageButton.GestureRecognizers.Add(customerImageTap);
             var redTap = new TapGestureRecognizer();
             redTap.Tapped += RedColorButton_Tapped;
             ColorRedButton.GestureRecognizers.Add(redTap);
@@ -147,17 +148,22 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
                 _viewModel.UpdateCustomer(customer);
             });
         }
-        async void HeaderView_DeleteButton_Tapped(object sender, EventArgs e)
+        void HeaderView_DeleteButton_Tapped(object sender, EventArgs e)
         {
-            // Deletion happens only when the user confirms with "Yes". Any other answer leaves the
-            // appointment alone.
-            var result = await DisplayAlert("Warning", "Are you sure you want to delete this appointment?", "Yes", "No");
-            if (result == true)
-            {
-                _viewModel.DeleteAppointment();
-                // The page is popped right away, without animation, after the delete.
-                await Navigation.PopAsync(false);
-            }
+            DoDeleteAppointment();
+        }
+        async void DoDeleteAppointment()
+        {
+            // Deletion happens only when the user confirms with "Yes". Cancel returns before any
+            // change.
+            if (!await DisplayAlert(Settings.AppName, "Are you sure you want to delete this appointment?", "Yes", "Cancel")) return;
+
+            ViewModel.InactivateAppointment();
+
+            // Deletion is a soft delete: the appointment is only marked inactive, and this reuses
+            // the save handler to persist it, so nothing is stored until that runs. The save
+            // handler pops the page once it succeeds.
+            SaveButton_Clicked(this, EventArgs.Empty);
         }
 
         public void SyncWithServer()
@@ -250,10 +256,10 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
         {
             try
             {
-                var page = new CustomerListPage();
-                page.CustomerSelected += OnCustomerSelected;
+                var page = new SelectCustomerPage();
+                page.SelectedCustomer += (s, customer) => OnCustomerSelected(customer);
                 await Navigation.PushAsync(page);
-                // The sync starts after the customer list page has been pushed.
+                // The sync starts after the customer selection page has been pushed.
                 this.SyncWithServer();
             }
             catch (UnauthorizedAccessException)
@@ -322,6 +328,14 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
             // The appointment object gets the new customer. It is then rewrapped in a fresh view
             // model so the customer shown on the page updates through the ViewModel binding.
             ViewModel = new AppointmentViewModel(appointment);
+        }
+        async void OnCustomerTapped()
+        {
+            var customer = ViewModel.GetAppointment().Customer;
+            // An appointment without a linked customer has no customer page to open.
+            if (customer == null) return;
+
+            await Navigation.PushAsync(new CustomerPages.Phone.CustomerPage(customer));
         }
 
         void DatePicker_DateSelected(object sender, DateChangedEventArgs e)

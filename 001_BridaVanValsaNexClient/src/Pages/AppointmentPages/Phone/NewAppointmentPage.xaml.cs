@@ -2,13 +2,15 @@ using BridaVan.ValsaNex.Client.Controllers;
 using BridaVan.ValsaNex.Client.Messaging;
 using BridaVan.ValsaNex.Client.Models;
 using BridaVan.ValsaNex.Client.Pages.AppointmentPages.ViewModels;
-using BridaVan.ValsaNex.Client.Pages.CustomersPages.Phone;
+using BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone;
 using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
 {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class NewAppointmentPage : ContentPage
     {
         private readonly AppointmentController _controller;
@@ -179,9 +181,21 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
 
         private async void CustomerButton_Tapped(object sender, EventArgs e)
         {
-            // The chooser receives this page's view model instance rather than a copy of the
-            // appointment.
-            await Navigation.PushAsync(new ChooseCustomerPage(ViewModel), true);
+            SelectCustomerPage SelectCustomerPage = new SelectCustomerPage();
+            // Subscribed before the push so a pick on the next page reaches this one; each tap
+            // adds a new handler to a new page.
+            SelectCustomerPage.SelectedCustomer += OnSelectedCustomer;
+
+            await Navigation.PushAsync(SelectCustomerPage);
+        }
+
+        private void OnSelectedCustomer(object o, Customer customer)
+        {
+            Appointment appointment = this.ViewModel.GetAppointment();
+            appointment.SetCustomer(customer);
+            // Assigns a fresh view model instead of changing the old one, so anything bound to
+            // ViewModel sees the customer.
+            this.ViewModel = new AppointmentViewModel(appointment);
         }
 
         private void SaveButton_Clicked(object sender, EventArgs e)

@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 
 using System.Net.Http;
 
-using BridaVan.ValsaNex.Client.Core;
 using BridaVan.ValsaNex.Client.Models;
 using BridaVan.ValsaNex.Client.Server;
 using BridaVan.ValsaNex.Client.Pages.AppointmentPages.Server.Responses;

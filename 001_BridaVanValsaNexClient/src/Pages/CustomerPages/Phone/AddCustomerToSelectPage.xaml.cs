@@ -26,7 +26,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 			NavigationPage.SetHasNavigationBar(this, false);
 
 			NavigationView.Init(Navigation);
-			HeaderView.Init(useBackArrow: true);
+			HeaderView.Init(showBackButton: true);
 			HeaderView.HideSyncIcons();
 
 			BindingContext = this;

@@ -7,6 +7,7 @@ using BridaVan.ValsaNex.Client.Pages.ImageCropPages;
 using BridaVan.ValsaNex.Client.Pages.LoginPages;
 using BridaVan.ValsaNex.Client.Pages.SalesHistoryPages.Phone;
 using System;
+using System.IO;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -18,6 +19,7 @@ using BridaVan.ValsaNex.Client.Messaging;
 
 namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 {
+	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class CustomerPage : ContentPage, ICropParentPage
 	{
 		readonly CustomerController _controller;
@@ -208,8 +210,8 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 			var customer = ViewModel.GetCustomer();
 
 			Page newPage;
-			newPage = new CreateCustomerPage(customer);
-			await Navigation.PushModalAsync(newPage, true);
+			newPage = new EditCustomerPage(customer);
+			await Navigation.PushAsync(newPage, true);
 		}
 
 		void AppointmentsButton_Tapped(object sender, EventArgs e)
@@ -225,7 +227,14 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 		/// </summary>
 		async void CustomerImageButton_Tapped(object sender, EventArgs e)
 		{
-			var response = await DisplayActionSheet("Get Photo from", "Cancel", "", "Library", "Camera");
+			// The upload happens after the crop page, so connectivity is checked here before the
+			// user picks anything.
+			if (!Plugin.Connectivity.CrossConnectivity.Current.IsConnected)
+			{
+				await DisplayAlert(Settings.AppName, "Can't change picture right now. Please check your internet connection.", "Ok");
+				return;
+			}
+			var response = await DisplayActionSheet("Get Photo from", "Cancel", null, "Library", "Camera");
 			if (String.Equals(response, "Cancel", StringComparison.OrdinalIgnoreCase))
 				return;
 
@@ -235,18 +244,21 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 				IsBusy = true;
 
 				var file = await GetPicture(useCamera);
-				// A null file means the user backed out of the camera or picker, or the library is
-				// unsupported.
+				// A null file means the user backed out of the camera or picker, no camera is
+				// available, or the library is unsupported.
 				if (file == null)
 					return;
 
-				// Set before pushing the crop page so navigation code elsewhere can tell this push
-				// was intentional.
-				NavigationService.JustNavigated = true;
+				// The picked photo is copied into a byte array so the crop page gets its own copy
+				// of the image data.
+				MemoryStream ms = new MemoryStream();
+				await file.GetStream().CopyToAsync(ms);
+				byte[] imageBytes = ms.ToArray();
+				ms.Dispose();
 				Page newPage;
-				newPage = new CropPhotoSelectorPage(
-					this,
-					file.Path
+				newPage = new ImageCropPage(
+					imageBytes,
+					this
 				);
 				await Navigation.PushModalAsync(newPage, true);
 			}
@@ -272,7 +284,11 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 			}
 		}
 
-		async Task<MediaFile> GetPicture(bool useCamera)
+		/// <summary>
+		/// Returns null when the camera is requested but unavailable or when the user cancels, and
+		/// callers stop on null.
+		/// </summary>
+		async Task<MediaFile> GetPicture(bool useCamera = false)
 		{
 			// The media plugin must be initialized before its capability flags or capture methods
 			// are used.
@@ -283,13 +299,21 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 			{
 				PhotoSize = PhotoSize.Small
 			};
+			// Each capture is saved under the same directory and file name.
 			var cameraOptions = new StoreCameraMediaOptions
 			{
-				PhotoSize = PhotoSize.Small
+				PhotoSize = PhotoSize.Small,
+				Directory = "Sample",
+				Name = "test.jpg"
 			};
 
 			if (useCamera)
 			{
+				if (!CrossMedia.Current.IsCameraAvailable || !CrossMedia.Current.IsTakePhotoSupported)
+				{
+					await DisplayAlert("No Camera", ":( No camera available.", "OK");
+					return null;
+				}
 				return await CrossMedia.Current.TakePhotoAsync(cameraOptions);
 			}
 
@@ -309,12 +333,20 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 		/// <summary>
 		/// Called by the crop page with the cropped image bytes. The upload runs on a worker task
 		/// so the UI thread is not blocked. Errors are marshalled back to the main thread before
-		/// any alert or navigation.
+		/// any alert or navigation. Connectivity is checked again because time may have passed on
+		/// the crop page.
 		/// </summary>
 		public void OnImageCropped(byte[] imageBytes)
 		{
 			Device.BeginInvokeOnMainThread(() =>
 			{
+				if (!Plugin.Connectivity.CrossConnectivity.Current.IsConnected)
+				{
+					DisplayAlert(Settings.AppName, "Can't change picture right now. Please check your internet connection.", "Ok");
+					return;
+				}
+				// IsBusy stays set until the upload returns or throws.
+				IsBusy = true;
 				Task.Factory.StartNew(() =>
 				{
 					try
@@ -458,10 +490,12 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 			}
 			catch (Exception)
 			{
-				// The event is only tracked when MakePhoneCall throws. A successful call is not
-				// recorded.
-				Analytics.TrackEvent("Customer phone button clicked");
 				return;
+			}
+			finally
+			{
+				// The event is tracked in finally, so it is logged even when MakePhoneCall throws.
+				Analytics.TrackEvent("Customer phone button clicked");
 			}
 		}
 	}

@@ -82,7 +82,19 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareTransactionPages.Phone
 
 		private async void CustomerButton_Tapped(object sender, EventArgs e)
 		{
+			OpenCustomerPage();
+		}
 
+		/// <summary>
+		/// async void, so an exception thrown by PushAsync cannot be awaited by the caller. Does
+		/// nothing when no customer is linked to the transaction.
+		/// </summary>
+		private async void OpenCustomerPage() {
+			BridaVan.ValsaNex.Client.Models.Customer customer = ViewModel.GetCustomer();
+			if (customer != null) {
+				// Pushed onto the current navigation stack with animation.
+				await Navigation.PushAsync(new BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone.CustomerPage(customer), true);
+			}
 		}
 
 		private void SubmitRefundButton_Clicked(object sender, EventArgs e)

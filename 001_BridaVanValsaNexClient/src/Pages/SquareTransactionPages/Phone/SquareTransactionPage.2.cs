@@ -7,11 +7,6 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareTransactionPages.Phone
 {
 	public partial class SquareTransactionPage : ContentPage
 	{
-		public SquareTransactionPage ()
-		{
-			InitializeComponent ();
-		}
-
 		/// <summary>
 		/// Builds one transaction row; every value comes from bindings on the cell's binding
 		/// context, so the method holds no row data and one call can serve as a template for any

@@ -9,15 +9,10 @@ using Plugin.Media.Abstractions;
 using SVG.Forms.Plugin.Abstractions;
 
 using BridaVan.ValsaNex.Client.Models;
-using BridaVan.ValsaNex.Client.Data;
 using BridaVan.ValsaNex.Client.ViewModels;
 using BridaVan.ValsaNex.Client.Views;
 using BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone;
 using BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone;
-using BridaVan.ValsaNex.Client.Services;
-using BridaVan.ValsaNex.Client.Messaging.Commands;
-using BridaVan.ValsaNex.Client.Messaging.Events;
-using BridaVan.ValsaNex.Client.Interfaces;
 
 namespace BridaVan.ValsaNex.Client.Pages.SquareTransactionPages.Phone
 {
@@ -58,8 +53,8 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareTransactionPages.Phone
 		}
 
 		/// <summary>
-		/// Does nothing when the transaction has no customer attached, so an anonymous payment
-		/// never opens an empty profile.
+		/// Only shows an alert when the transaction has no customer attached (a walk-in sale), so
+		/// an anonymous payment never opens an empty profile.
 		/// </summary>
 		protected async void OnCustomerButtonClicked(object sender, EventArgs args)
 		{
@@ -67,6 +62,11 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareTransactionPages.Phone
 			{
 				await Navigation.PushAsync(
 					new CustomerPage(_transaction.Customer));
+				Microsoft.Azure.Mobile.Analytics.Analytics.TrackEvent("SalesView CustomerButton_Tapped");
+			}
+			else
+			{
+				await DisplayAlert(Settings.AppName, "This was a walkin customer, the store owner attended checkout, there is nothing else to view.", "Ok");
 			}
 		}
 	}

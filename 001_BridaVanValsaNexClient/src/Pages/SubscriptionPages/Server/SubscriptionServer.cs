@@ -5,14 +5,12 @@ using System.Text;
 
 using Newtonsoft.Json;
 
-using BridaVan.ValsaNex.Client.Exceptions;
 using BridaVan.ValsaNex.Client.Server;
 using BridaVan.ValsaNex.Client.Server.Responses;
 using BridaVan.ValsaNex.Client.Models;
 using BridaVan.ValsaNex.Client.Pages.SubscriptionPages.Server.Responses;
 
 using Xamarin.Forms;
-using Syncfusion.SfSchedule.XForms;
 
 namespace BridaVan.ValsaNex.Client.Pages.SubscriptionPages.Server
 {

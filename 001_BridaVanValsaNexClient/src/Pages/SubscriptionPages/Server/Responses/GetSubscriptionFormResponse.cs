@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 
 using BridaVan.ValsaNex.Client.Server.Responses;
 using BridaVan.ValsaNex.Client.Models;
-using BridaVan.ValsaNex.Client.Pages.RequestAppointmentPages.Server.Responses;
 
 namespace BridaVan.ValsaNex.Client.Pages.SubscriptionPages.Server.Responses
 {
