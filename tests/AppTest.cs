@@ -1,6 +1,15 @@
 using System;
 using System.IO;
+using System.Linq;
 using AndroidHost;
+using BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone;
+using BridaVan.ValsaNex.Client.Pages.LoginPages;
+using BridaVan.ValsaNex.Client.Pages.SubscriptionPages;
+using BridaVan.ValsaNex.Client.Views.Phone;
+using Plugin.InAppBilling;
+using Plugin.InAppBilling.Abstractions;
+using ValsaNexServer;
+using Xamarin.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -8,22 +17,82 @@ using Xunit;
 namespace ValsaNex.Tests
 {
     /// <summary>
-    /// Each test starts the app afresh in its own data folder.
+    /// Each test starts the server stand-in and the app afresh, the app in its own data folder.
     /// </summary>
     public abstract class AppTest : IDisposable
     {
         protected readonly string DataFolder = Directory.CreateTempSubdirectory("valsanex-test").FullName;
+        protected readonly RunningServer Server = StandInServer.Start();
         protected Host Host;
 
-        protected Host StartApp()
+        protected AppTest()
         {
-            Host = Host.Start(DataFolder);
+            CrossInAppBilling.Reset();
+            Plugin.Connectivity.CrossConnectivity.Current.IsConnected = true;
+        }
+
+        /// <summary>
+        /// Starts the app as a new device would; who signs in on a provider's page is user.
+        /// </summary>
+        protected Host StartApp(string user = null, string dataFolder = null)
+        {
+            Host?.Stop();
+            SignIn.UserName = user;
+            Host = Host.Start(dataFolder ?? DataFolder, Server.Url);
             return Host;
         }
+
+        /// <summary>
+        /// From the start, signs up with a provider and pays for the subscription: ends on the calendar.
+        /// </summary>
+        protected CalendarPage SignUpAndSubscribe(string user, string provider = "Facebook")
+        {
+            StartApp(user);
+            Tap(Host.WaitForPage<LoginOrSignUpPage>(), "SignupButton");
+            Tap(Host.WaitForPage<SignUpPage>(), provider + "LoginButton");
+            var subscriptionPage = Host.WaitForPage<SubscriptionPage>();
+            Subscribe(subscriptionPage);
+            return Host.WaitForPage<CalendarPage>();
+        }
+
+        protected void Subscribe(SubscriptionPage page)
+        {
+            CrossInAppBilling.SetPurchase(new InAppBillingPurchase { Id = "GPA.1", ProductId = "valsanex.monthly", PurchaseToken = "token-" + Guid.NewGuid(), State = PurchaseState.Purchased });
+            Host.WaitFor(() => page.FindByName<Label>("PriceTextBox").Text != null && !page.IsBusy, "the subscription form");
+            Tap(page, "SignUpForm");
+        }
+
+        protected void Tap(Element page, string name) => Tap(page.FindByName<View>(name));
+
+        protected void Tap(View view) => Host.Run(() =>
+        {
+            foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
+                tap.SendTapped(view);
+        });
+
+        protected void Click(Element page, string name) => Click(page.FindByName<Button>(name));
+
+        protected void Click(Button button) => Host.Run(() => ((IButtonController)button).SendClicked());
+
+        /// <summary>
+        /// Opens the menu from the page's header and picks an entry.
+        /// </summary>
+        protected void OpenMenu(Page page, string entry)
+        {
+            var header = page.FindByName<HeaderView>("HeaderView");
+            Tap(header, "HeaderButton");
+            var menu = page.FindByName<NavigationView>("NavigationView");
+            Host.WaitFor(() => menu.IsVisible, "the menu");
+            Click(menu.FindByName<Grid>(entry).Children.OfType<Button>().Single());
+        }
+
+        protected void WaitForAlert(string message) =>
+            Host.WaitFor(() => Host.Alerts.Any(a => a.Message == message), "alert " + message);
 
         public virtual void Dispose()
         {
             Host?.Stop();
+            Server.Dispose();
         }
     }
 }

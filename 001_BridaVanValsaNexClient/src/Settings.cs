@@ -137,13 +137,7 @@ namespace BridaVan.ValsaNex.Client
             }
         }
 
-        public static string AzureStorageConnectionString
-        {
-            get
-            {
-                return "DefaultEndpointsProtocol=https;AccountName=stylistbookstorage;AccountKey=<AZURE_STORAGE_ACCOUNT_KEY>;EndpointSuffix=core.windows.net";
-            }
-        }
+        public static string AzureStorageConnectionString { get; set; } = "DefaultEndpointsProtocol=https;AccountName=stylistbookstorage;AccountKey=<AZURE_STORAGE_ACCOUNT_KEY>;EndpointSuffix=core.windows.net";
 
         
 
@@ -222,13 +216,9 @@ namespace BridaVan.ValsaNex.Client
             }
         }
 
-        public static string APIUrl
-        {
-            get
-            {
-                return "https://api.stylistbook.example/api";
-            }
-        }
+        public static string APIUrl { get; set; } = "https://api.stylistbook.example/api";
+
+        public static string LinkedInProfileUrl { get; set; } = "https://api.linkedin.com/v1/people/~:(id)?format=json";
 
         /// <summary>
         /// The image base address below ends in the same container name, so change both together.
@@ -244,12 +234,6 @@ namespace BridaVan.ValsaNex.Client
         /// <summary>
         /// Ends with a slash, so a blob name can be appended directly.
         /// </summary>
-        public static string AzureBlogImageBaseUrl
-        {
-            get
-            {
-                return "https://storage.stylistbook.example/live/";
-            }
-        }
+        public static string AzureBlogImageBaseUrl { get; set; } = "https://storage.stylistbook.example/live/";
     }
 }

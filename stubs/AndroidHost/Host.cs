@@ -41,8 +41,20 @@ namespace AndroidHost
         /// <summary>
         /// Starts the app as a phone does from cold: a fresh process with its data in dataFolder.
         /// </summary>
-        public static Host Start(string dataFolder)
+        public static Host Start(string dataFolder, string serverUrl = null)
         {
+            if (serverUrl != null)
+            {
+                Settings.APIUrl = serverUrl + "/api";
+                Settings.LinkedInProfileUrl = serverUrl + "/api.linkedin.com/v1/people/~:(id)?format=json";
+                Xamarin.Auth.OAuth2Request.ProviderBaseUrl = new Uri(serverUrl);
+                SignIn.ServerUrl = serverUrl;
+                PointOfSale.ServerUrl = serverUrl;
+                // Azurite, the blob storage emulator, with its development account.
+                Settings.AzureStorageConnectionString = "UseDevelopmentStorage=true";
+                Settings.AzureBlogImageBaseUrl = "http://127.0.0.1:10000/devstoreaccount1/" + Settings.AzureStorageContainerName + "/";
+            }
+            Xamarin.Auth.Presenters.OAuthLoginPresenter.PlatformLogin = SignIn.Login;
             Environment.SetEnvironmentVariable("HOME", dataFolder);
             // The phone's private files folder, which .NET names Personal.
             System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create));
@@ -54,8 +66,11 @@ namespace AndroidHost
                 DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
                 DependencyService.Register<DeviceOrientation.Forms.Plugin.Abstractions.IDeviceOrientation, DeviceOrientation.Forms.Plugin.Abstractions.DeviceOrientationImplementation>();
                 DependencyService.Register<IFileHelper, FileHelper>();
+                DependencyService.Register<IAzureStorageService, AzureStorageService>();
                 DependencyService.Register<IStatusBarChanger, StatusBarChanger>();
                 DependencyService.Register<ICloseAndroidApp, AppCloser>();
+                DependencyService.Register<BridaVan.ValsaNex.Client.SquarePointOfSale.ISquarePointOfSaleService, PointOfSale>();
+                DependencyService.Register<BridaVan.ValsaNex.Client.Pages.AccountPages.Phone.IManageSubscriptionService, ManageSubscriptionService>();
             }
             // A new process opens its own database.
             typeof(BridaVan.ValsaNex.Client.Database.ValsaNexDB).GetField("_dbInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);

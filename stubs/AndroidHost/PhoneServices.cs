@@ -18,4 +18,12 @@ namespace AndroidHost
             Console.WriteLine("App closed");
         }
     }
+
+    public class ManageSubscriptionService : BridaVan.ValsaNex.Client.Pages.AccountPages.Phone.IManageSubscriptionService
+    {
+        public void Show()
+        {
+            Console.WriteLine("Open: Google Play subscriptions");
+        }
+    }
 }

@@ -213,7 +213,7 @@ namespace BridaVan.ValsaNex.Client.Authentication
                 var client = new System.Net.Http.HttpClient();
                 client.DefaultRequestHeaders.Add("Authorization", string.Format("Bearer {0}", accessToken));
 
-                var response = await client.GetAsync("https://api.linkedin.com/v1/people/~:(id)?format=json");
+                var response = await client.GetAsync(Settings.LinkedInProfileUrl);
 
                 // A failed profile lookup throws from an async void handler, so neither completion
                 // nor cancel is raised.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using Syncfusion.SfSchedule.XForms;
 
+using BridaVan.ValsaNex.Client.Enums;
 using BridaVan.ValsaNex.Client.Models;
 using BridaVan.ValsaNex.Client.Repositories;
 
@@ -38,10 +39,13 @@ namespace BridaVan.ValsaNex.Client.Controllers
             return scheduleAppointments;
         }
 
+        /// <summary>
+        /// True when appointments or customers came down, as the calendar shows both.
+        /// </summary>
         public bool SyncWithServer()
         {
-            GetUser();
-            throw new NotImplementedException();
+            var result = new SyncService(GetUser()).Sync();
+            return result.DidDownloadAppointments || result.DidDownloadCustomers;
         }
 
         public Appointment GetAppointment(Guid appointmentGUID)
@@ -62,28 +66,48 @@ namespace BridaVan.ValsaNex.Client.Controllers
             return new AppointmentRepository().GetPastCustomerAppointments(customerGUID);
         }
 
+        /// <summary>
+        /// A new appointment lasts one hour.
+        /// </summary>
         public Appointment InitAppointment(DateTime startDate)
         {
-            GetUser();
-            throw new NotImplementedException();
+            var user = GetUser();
+            return new Appointment { AccountGUID = user.AccountGUID, StartDate = startDate, EndDate = startDate.AddHours(1) };
         }
 
+        /// <summary>
+        /// Starts at the next whole hour from now.
+        /// </summary>
         public Appointment InitAppointmentForCustomer(Customer customer)
         {
             GetUser();
-            throw new NotImplementedException();
+            var now = DateTime.Now;
+            var appointment = InitAppointment(now.Date.AddHours(now.Hour + 1));
+            appointment.SetCustomer(customer);
+            return appointment;
         }
 
         public void Create(Appointment appointment)
         {
-            GetUser();
-            throw new NotImplementedException();
+            Save(GetUser(), appointment, PendingSyncItemMethod.Post);
         }
 
         public void Update(Appointment appointment)
         {
-            GetUser();
-            throw new NotImplementedException();
+            Save(GetUser(), appointment, PendingSyncItemMethod.Put);
+        }
+
+        /// <summary>
+        /// Nothing is saved without a customer. A failed upload leaves the change queued.
+        /// </summary>
+        void Save(User user, Appointment appointment, PendingSyncItemMethod method)
+        {
+            if (appointment.CustomerGUID == Guid.Empty)
+            {
+                throw new ModalException("Please select a customer");
+            }
+            new AppointmentRepository().Save(appointment);
+            new SyncService(user).Queue(appointment.GUID, PendingSyncItemType.Appointment, method);
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using BridaVan.ValsaNex.Client.Models;
 using BridaVan.ValsaNex.Client.Repositories;
+using BridaVan.ValsaNex.Client.Server;
 
 namespace BridaVan.ValsaNex.Client.Controllers
 {
@@ -53,13 +54,15 @@ namespace BridaVan.ValsaNex.Client.Controllers
         public bool SyncWithServer()
         {
             GetUser();
-            throw new NotImplementedException();
+            return new SalesHistoryController().SyncWithServer();
         }
 
         public SquareRefund IssueRefund(SquareIssueRefund squareIssueRefund)
         {
-            GetUser();
-            throw new NotImplementedException();
+            var user = GetUser();
+            var squareRefund = new SquareServer(user.Credentials).Post(squareIssueRefund);
+            new SquareTransactionRepository().Save(squareRefund);
+            return squareRefund;
         }
     }
 }

@@ -46,7 +46,7 @@ namespace BridaVan.ValsaNex.Client.Repositories
                 throw new Exception("Customer first name is required");
             }
 
-            DB.InsertOrReplaceAsync(customer);
+            DB.InsertOrReplaceAsync(customer).Wait();
         }
     }
 }

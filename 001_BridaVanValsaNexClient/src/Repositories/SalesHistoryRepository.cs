@@ -22,9 +22,13 @@ namespace BridaVan.ValsaNex.Client.Repositories {
         }
 
         /// <summary>
-        /// Same day range, limited to tenders whose customer_id equals the customer's SquareId.
+        /// Same day range, limited to tenders whose customer_id equals the customer's SquareId; a
+        /// customer without a SquareId has none.
         /// </summary>
         public List<SquareTender> GetTenders(Customer customer, DateTime startDate, DateTime endDate) {
+            if(string.IsNullOrWhiteSpace(customer.SquareId)) {
+                return new List<SquareTender>();
+            }
             DateTime fromDate = new DateTime(startDate.Year, startDate.Month, startDate.Day);
             DateTime toDate = endDate.AddDays(1);
             toDate = new DateTime(toDate.Year, toDate.Month, toDate.Day);
@@ -54,6 +58,10 @@ namespace BridaVan.ValsaNex.Client.Repositories {
         }
 
         public Customer GetCustomer(SquareTender tender) {
+            // Walk-in tenders have no customer id and return null without running a query.
+            if(string.IsNullOrWhiteSpace(tender.customer_id)) {
+                return null;
+            }
             Task<Customer> query = DB.Table<Customer>().Where(x => x.SquareId == tender.customer_id).FirstOrDefaultAsync();
             Customer customer = query.Result;
             if(customer == null) {

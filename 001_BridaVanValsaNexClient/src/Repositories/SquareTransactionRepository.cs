@@ -132,8 +132,7 @@ namespace BridaVan.ValsaNex.Client.Repositories
 
 		public void Save(SquareRefund squareRefund)
 		{
-			// This call is not awaited, so the row may not be written yet when the method returns.
-			DB.InsertOrReplaceAsync(squareRefund);
+			DB.InsertOrReplaceAsync(squareRefund).Wait();
 		}
 
 		/// <summary>

@@ -39,7 +39,7 @@ namespace BridaVan.ValsaNex.Client.Repositories
             loginUser.UserId = loginCredentials.UserId;
             loginUser.AuthTokenProvider = loginCredentials.AuthTokenProvider;
 
-            DB.InsertOrReplaceAsync(loginUser);
+            DB.InsertOrReplaceAsync(loginUser).Wait();
         }
 
         private void SaveAccountRecord(SubscriptionForm subscriptionForm)
@@ -53,7 +53,7 @@ namespace BridaVan.ValsaNex.Client.Repositories
             }
             accountRecord.GUID = subscriptionForm.AccountGUID;
             accountRecord.SubscriptionFormStatus = subscriptionForm.Status;
-            DB.InsertOrReplaceAsync(accountRecord);
+            DB.InsertOrReplaceAsync(accountRecord).Wait();
         }
     }
 }

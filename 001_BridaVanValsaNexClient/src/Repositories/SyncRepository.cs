@@ -15,11 +15,11 @@ namespace BridaVan.ValsaNex.Client.Repositories {
     public class SyncRepository : Database.RepositoryBase {
         #region pending sync items
         /// <summary>
-        /// The insert-or-replace task is not awaited, so this returns before the row is written and
-        /// any failure goes unobserved.
+        /// Replaces any item with the same GUID, as the GUID is the key.
         /// </summary>
         public void Save(PendingSyncItem pendingSyncItem) {
             Task save = DB.InsertOrReplaceAsync(pendingSyncItem);
+            save.Wait();
         }
 
         /// <summary>

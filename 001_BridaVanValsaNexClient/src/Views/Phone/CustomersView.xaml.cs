@@ -66,11 +66,15 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 
         private void MessageDispatcher_OnCustomerUpdated(object sender, Customer customer)
         {
-            // Updates for customers not currently listed, such as ones filtered out by the search,
-            // are ignored.
             var c = CustomerCellViewModels.FirstOrDefault(x => x.GUID == customer.GUID);
 
-            if (c == null) return;
+            // A customer not listed, such as one just added, reloads the list on the main thread
+            // with the current search text.
+            if (c == null)
+            {
+                Device.BeginInvokeOnMainThread(() => GetCustomers(SearchBar.Text));
+                return;
+            }
 
             if (!customer.IsActive)
             {

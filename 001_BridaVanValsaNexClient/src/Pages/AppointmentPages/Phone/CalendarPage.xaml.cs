@@ -347,6 +347,10 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
                             HeaderView.StopSyncingAnimation();
                         });
                     }
+                    else
+                    {
+                        Xamarin.Forms.Device.BeginInvokeOnMainThread(HeaderView.StopSyncingAnimation);
+                    }
 
                 }
                 catch (ModalException exc)

@@ -179,6 +179,8 @@ namespace BridaVan.ValsaNex.Client.Pages.SalesHistoryPages.Phone
 							GetTransactions();
 							HeaderView.StopSyncingAnimation();
 						});
+					} else {
+						Device.BeginInvokeOnMainThread(HeaderView.StopSyncingAnimation);
 					}
 				} catch (UnauthorizedAccessException) {
 					Device.BeginInvokeOnMainThread(() => {

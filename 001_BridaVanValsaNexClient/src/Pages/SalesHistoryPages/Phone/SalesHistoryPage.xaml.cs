@@ -194,6 +194,10 @@ namespace BridaVan.ValsaNex.Client.Pages.SalesHistoryPages.Phone
                             HeaderView.StopSyncingAnimation();
                         });
                     }
+                    else
+                    {
+                        Device.BeginInvokeOnMainThread(HeaderView.StopSyncingAnimation);
+                    }
                 }
                 catch (UnauthorizedAccessException)
                 {
