@@ -297,8 +297,11 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
         public void OnLoad()
         {
             // Local appointments show at once, and the sync refreshes them again if it succeeds.
+            // When nobody is signed in, GetAppointments has pushed the sign-in page and there is
+            // nothing to sync.
             GetAppointments();
-            SyncWithServer();
+            if (Navigation.NavigationStack.LastOrDefault() == this)
+                SyncWithServer();
 
             // The scheduler jumps to today only on the first appearance. Coming back from a pushed
             // page keeps the date the user had scrolled to.
