@@ -173,6 +173,8 @@ namespace AndroidHost
             PagesShown.Add(page.GetType().Name);
             Console.WriteLine("Page: " + page.GetType().Name);
             ((IPageController)page).SendAppearing();
+            if (page is BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone.PhoneContactsPage contacts)
+                ContactPicker.Show(contacts);
         }
 
         static readonly PropertyInfo IsPlatformEnabled = typeof(VisualElement).GetProperty("IsPlatformEnabled", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);

@@ -86,7 +86,7 @@ namespace AndroidHost
             return new MemoryStream(bytes);
         }
 
-        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
+        public IIsolatedStorageFile GetUserStoreForApplication() => new IsolatedStorage(System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication());
 
         public void OpenUriAction(Uri uri) => Console.WriteLine("Open: " + uri);
 
@@ -133,6 +133,30 @@ namespace AndroidHost
                 _timer = null;
             }
         }
+    }
+
+    /// <summary>The app's isolated storage, as Forms' Android platform hands it to UriImageSource.</summary>
+    class IsolatedStorage : IIsolatedStorageFile
+    {
+        readonly System.IO.IsolatedStorage.IsolatedStorageFile _store;
+
+        public IsolatedStorage(System.IO.IsolatedStorage.IsolatedStorageFile store) => _store = store;
+
+        public Task CreateDirectoryAsync(string path)
+        {
+            _store.CreateDirectory(path);
+            return Task.CompletedTask;
+        }
+
+        public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(_store.DirectoryExists(path));
+
+        public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(_store.FileExists(path));
+
+        public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult(_store.GetLastWriteTime(path));
+
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => Task.FromResult<Stream>(_store.OpenFile(path, mode, access));
+
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) => Task.FromResult<Stream>(_store.OpenFile(path, mode, access, share));
     }
 
     public class SystemResourcesProvider : ISystemResourcesProvider

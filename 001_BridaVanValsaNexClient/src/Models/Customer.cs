@@ -77,8 +77,9 @@ namespace BridaVan.ValsaNex.Client.Models
 		{
 			if(HasImage)
 			{
-				// Modified is added as a query value so that a changed image gets a new URL.
-				return Settings.AzureBlogImageBaseUrl + GUID + "?m=" + Modified;
+				// Modified is added as a query value, in ticks, so that a changed image gets a new URL
+				// even within the same second.
+				return Settings.AzureBlogImageBaseUrl + GUID + "?m=" + Modified.Ticks;
 			}
 			else
 			{

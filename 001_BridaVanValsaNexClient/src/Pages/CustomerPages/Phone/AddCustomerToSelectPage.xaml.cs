@@ -47,11 +47,10 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 
 		private async void AddCustomerView_OnCustomerCreated(object sender, Customer customer)
 		{
-			// Push the customer's page before removing this one so the stack never drops to the
-			// picker underneath in between; the picker is told last, once this page is gone.
-			await Navigation.PushAsync(new CustomerPage(customer));
-			Navigation.RemovePage(this);
+			// The picker hands the customer to its opener and leaves the stack, so popping this
+			// page returns to the opener.
 			_selectCustomerPage.OnCustomerAdded(customer);
+			await Navigation.PopAsync(true);
 		}
 
 		private async void AddCustomerView_OnUnauthorizedAccessExceptionOccured(object sender, EventArgs e)

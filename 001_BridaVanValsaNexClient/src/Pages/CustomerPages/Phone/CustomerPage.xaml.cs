@@ -146,10 +146,11 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 			}
 
 			// MessagingCenter may deliver on a background thread, so navigation is posted to the
-			// main thread.
+			// main thread. The page removes itself, as the editor that sent the update may still
+			// be on top and pops itself.
 			Device.BeginInvokeOnMainThread(() =>
 			{
-				Navigation.PopAsync(false);
+				Navigation.RemovePage(this);
 			});
 		}
 
