@@ -18,6 +18,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 
 		private double _statusBarHeight;
 		private bool _isRunningSyncAnimation;
+		private bool _isSyncAnimationLoopRunning;
 
         public Theme Theme { get; set; }
 
@@ -173,6 +174,11 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 					this.HideSyncIcons();
 					this.SyncIcon.IsVisible = true;
 
+					// A loop still finishing its turn after a stop carries on; a second loop would
+					// abort its animation and be aborted by it, without end.
+					if (this._isSyncAnimationLoopRunning) return;
+					this._isSyncAnimationLoopRunning = true;
+
 					// The loop checks the flag only between turns, so after StopSyncingAnimation
 					// the icon finishes its current 800 ms turn before it halts.
 					while (this._isRunningSyncAnimation)
@@ -183,6 +189,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 						// not move the icon.
 						await this.SyncIcon.RotateTo(0, 0, null);
 					}
+					this._isSyncAnimationLoopRunning = false;
 				});
 			}
 			catch (Exception)

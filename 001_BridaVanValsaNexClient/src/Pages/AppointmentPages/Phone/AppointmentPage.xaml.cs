@@ -258,9 +258,9 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
             {
                 var page = new SelectCustomerPage();
                 page.SelectedCustomer += (s, customer) => OnCustomerSelected(customer);
+                // No sync here: its reload of the stored appointment would drop the unsaved edits
+                // and the customer picked.
                 await Navigation.PushAsync(page);
-                // The sync starts after the customer selection page has been pushed.
-                this.SyncWithServer();
             }
             catch (UnauthorizedAccessException)
             {

@@ -297,8 +297,9 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
         public void OnLoad()
         {
             // Local appointments show at once, and the sync refreshes them again if it succeeds.
-            GetAppointments();
-            SyncWithServer();
+            // Signed out, the login page is pushed once, by GetAppointments, and nothing syncs.
+            if (GetAppointments())
+                SyncWithServer();
 
             // The scheduler jumps to today only on the first appearance. Coming back from a pushed
             // page keeps the date the user had scrolled to.
@@ -310,7 +311,7 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
             _didAppear = true;
         }
 
-        void GetAppointments()
+        bool GetAppointments()
         {
 
             try{
@@ -320,12 +321,14 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
                 Scheduler.MaxDisplayDate = _controller.MaxDateRestriction();
                 var appointments = _controller.GetScheduleAppointments();
                 ScheduleAppointments = appointments;
+                return true;
             }
             catch(UnauthorizedAccessException)
             {
                 // The page is pushed without awaiting, because this method is also called from the
                 // UI-thread callback in SyncWithServer.
                 Navigation.PushAsync(new BridaVan.ValsaNex.Client.Pages.LoginPages.LoginOrSignUpPage());
+                return false;
             }
         }
 
