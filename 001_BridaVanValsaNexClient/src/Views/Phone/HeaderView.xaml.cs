@@ -18,6 +18,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 
 		private double _statusBarHeight;
 		private bool _isRunningSyncAnimation;
+		private bool _isSyncAnimationLooping;
 
         public Theme Theme { get; set; }
 
@@ -159,8 +160,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 
 		public void StartSyncingAnimation()
 		{
-			// Guard makes repeat calls while a loop is running a no-op, so only one rotation loop
-			// ever drives SyncIcon.
+			// Repeat calls while the animation is on are a no-op.
 			if (this._isRunningSyncAnimation) return;
 			this._isRunningSyncAnimation = true;
 
@@ -173,6 +173,11 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 					this.HideSyncIcons();
 					this.SyncIcon.IsVisible = true;
 
+					// A loop still finishing its last turn after a stop carries on for this start; a
+					// second loop would abort its RotateTo and the two would spin the main thread.
+					if (this._isSyncAnimationLooping) return;
+					this._isSyncAnimationLooping = true;
+
 					// The loop checks the flag only between turns, so after StopSyncingAnimation
 					// the icon finishes its current 800 ms turn before it halts.
 					while (this._isRunningSyncAnimation)
@@ -183,6 +188,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 						// not move the icon.
 						await this.SyncIcon.RotateTo(0, 0, null);
 					}
+					this._isSyncAnimationLooping = false;
 				});
 			}
 			catch (Exception)

@@ -323,9 +323,8 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
             }
             catch(UnauthorizedAccessException)
             {
-                // The page is pushed without awaiting, because this method is also called from the
-                // UI-thread callback in SyncWithServer.
-                Navigation.PushAsync(new BridaVan.ValsaNex.Client.Pages.LoginPages.LoginOrSignUpPage());
+                // SyncWithServer, which OnLoad runs next, pushes the login page for the same cause;
+                // pushing it here too stacked two of them.
             }
         }
 
