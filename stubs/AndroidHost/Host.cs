@@ -36,6 +36,12 @@ namespace AndroidHost
         /// </summary>
         public Func<Alert, object> AnswerAlert { get; set; }
 
+        /// <summary>
+        /// Exceptions that escaped to the main loop since this start; on a phone the first would
+        /// have crashed the app. Read it inside Run.
+        /// </summary>
+        public List<Exception> Crashes => _platform.Crashes;
+
         Page _shown;
 
         /// <summary>
@@ -81,6 +87,7 @@ namespace AndroidHost
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(host, Page.ActionSheetSignalName, host.OnActionSheet);
             host.Run(() =>
             {
+                _platform.Crashes.Clear();
                 host.App = new App();
                 Application.Current = host.App;
                 host.Watch();

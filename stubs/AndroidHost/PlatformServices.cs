@@ -1,6 +1,7 @@
 // Stand-in for Xamarin.Forms' Android platform: one main thread with a queue, a ticker, timers.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
 using System.Reflection;
@@ -36,9 +37,15 @@ namespace AndroidHost
                 catch (Exception ex)
                 {
                     Console.WriteLine("Unhandled on main thread: " + ex);
+                    Crashes.Add(ex);
                 }
             }
         }
+
+        /// <summary>
+        /// What escaped to the main loop; on a phone each would have crashed the app.
+        /// </summary>
+        public List<Exception> Crashes { get; } = new List<Exception>();
 
         public void Stop() => _queue.CompleteAdding();
 

@@ -214,7 +214,9 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 	                    Device.BeginInvokeOnMainThread(() =>
 	                    {
 	                        IsBusy = false;
-	                        ViewModel.SetLocation(defaultLocation);
+	                        // The merchant may have no location yet; SetLocation throws on null.
+	                        if (defaultLocation != null)
+	                            ViewModel.SetLocation(defaultLocation);
 	                    });
 	                }
 	                catch (UnauthorizedAccessException)

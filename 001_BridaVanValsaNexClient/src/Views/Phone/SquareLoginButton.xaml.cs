@@ -8,6 +8,11 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 	{
         AuthenticationService _authService;
 
+        /// <summary>
+        /// Raised after each completed Square sign-in, so the hosting page can set up its checkout.
+        /// </summary>
+        public event EventHandler OnSquareLoginCompleted;
+
         public SVG SVG { get { return BridaVan.ValsaNex.Client.SVG.Instance; } }
         public Theme Theme { get { return BridaVan.ValsaNex.Client.Theme.Instance; } }
 
@@ -48,6 +53,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
             // Re-checked on every completion, so a cancelled or failed sign-in leaves the banner
             // visible.
             IsVisible = !IsUserIsLoggedIn();
+            OnSquareLoginCompleted?.Invoke(this, EventArgs.Empty);
         }
 
         private bool IsUserIsLoggedIn()

@@ -93,6 +93,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CheckoutPages.Phone
 			// Both panels share grid row 1 and the login panel is declared later, so once made
 			// visible it draws over the checkout panel.
 			SquareCheckoutView.OnUnauthorizedSquareAccess += (sender, e) => { SquareLoginView.IsVisible = true; };
+			SquareLoginView.OnSquareLoginCompleted += (sender, e) => { SquareCheckoutView.OnAppearing(_appointment); };
 			SquareCheckoutView.OnNavigateTo += (sender, page) => Navigation.PushAsync(page, true);
         }
 

@@ -78,8 +78,6 @@ namespace BridaVan.ValsaNex.Client.Pages.CheckoutPages.Phone
 				DisplayAlert(Settings.AppName, e, "Ok");
 			};
 
-			// Both unauthorized cases, for the app and for Square, send the user to the same
-			// sign-in page.
 			SquareCheckoutView.OnUnauthorizedAccess += (sender, e) =>
 			{
 				Navigation.PushAsync(new LoginOrSignUpPage(), true);
@@ -87,7 +85,12 @@ namespace BridaVan.ValsaNex.Client.Pages.CheckoutPages.Phone
 
 			SquareCheckoutView.OnUnauthorizedSquareAccess += (sender, e) =>
 			{
-				Navigation.PushAsync(new LoginOrSignUpPage(), true);
+				SquareLoginView.IsVisible = true;
+			};
+
+			SquareLoginView.OnSquareLoginCompleted += (sender, e) =>
+			{
+				SquareCheckoutView.OnAppearing(_customer);
 			};
 
 			SquareCheckoutView.OnNavigateTo += (sender, page) =>

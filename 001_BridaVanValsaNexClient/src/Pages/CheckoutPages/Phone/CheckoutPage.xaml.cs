@@ -81,6 +81,10 @@ namespace BridaVan.ValsaNex.Client.Pages.CheckoutPages.Phone
         // The payment-service login shares grid row 1 with the checkout view and is drawn over it.
         SquareLoginView.IsVisible = true;
       };
+      SquareLoginView.OnSquareLoginCompleted += (sender, e) =>
+      {
+        SquareCheckoutView.OnAppearing();
+      };
       SquareCheckoutView.OnNavigateTo += (sender, page) =>
       {
         this.Navigation.PushAsync(page);
