@@ -60,8 +60,8 @@ namespace ValsaNex.Tests
 
             Tap(Host.WaitForPage<LoginPage>(), "LinkedInLoginButton");
 
-            Host.WaitForPage<SubscriptionPage>();
             Host.WaitForPage<CalendarPage>();
+            Assert.Equal(new[] { nameof(LoginPage), nameof(SubscriptionPage), nameof(CalendarPage) }, Host.PagesShown.ToArray()[^3..]);
         }
 
         [Fact]

@@ -106,8 +106,11 @@ namespace BridaVan.ValsaNex.Client.Controllers
             {
                 throw new ModalException("Please select a customer");
             }
-            new AppointmentRepository().Save(appointment);
-            new SyncService(user).Queue(appointment.GUID, PendingSyncItemType.Appointment, method);
+            lock (SyncService.Lock)
+            {
+                new AppointmentRepository().Save(appointment);
+                new SyncService(user).Queue(appointment.GUID, PendingSyncItemType.Appointment, method);
+            }
         }
     }
 }

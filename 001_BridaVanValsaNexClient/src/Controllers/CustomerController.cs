@@ -57,16 +57,22 @@ namespace BridaVan.ValsaNex.Client.Controllers
             customer.AccountGUID = user.AccountGUID;
             customer.Modified = DateTime.UtcNow;
             customer.IsActive = true;
-            new CustomerRepository().Save(customer);
-            new SyncService(user).Queue(customer.GUID, PendingSyncItemType.Customer, PendingSyncItemMethod.Post);
+            lock (SyncService.Lock)
+            {
+                new CustomerRepository().Save(customer);
+                new SyncService(user).Queue(customer.GUID, PendingSyncItemType.Customer, PendingSyncItemMethod.Post);
+            }
         }
 
         public void Update(Customer customer)
         {
             var user = GetUser();
             customer.Modified = DateTime.UtcNow;
-            new CustomerRepository().Save(customer);
-            new SyncService(user).Queue(customer.GUID, PendingSyncItemType.Customer, PendingSyncItemMethod.Put);
+            lock (SyncService.Lock)
+            {
+                new CustomerRepository().Save(customer);
+                new SyncService(user).Queue(customer.GUID, PendingSyncItemType.Customer, PendingSyncItemMethod.Put);
+            }
         }
 
         /// <summary>

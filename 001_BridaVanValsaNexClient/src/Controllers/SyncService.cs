@@ -17,6 +17,12 @@ namespace BridaVan.ValsaNex.Client.Controllers
     /// </summary>
     public class SyncService
     {
+        /// <summary>
+        /// Held by a sync and by a local save with its queueing, so a download never overwrites a
+        /// row saved while it ran.
+        /// </summary>
+        public static readonly object Lock = new object();
+
         readonly User _user;
 
         public SyncService(User user)
@@ -30,35 +36,38 @@ namespace BridaVan.ValsaNex.Client.Controllers
         /// </summary>
         public SyncDownloadResult Sync()
         {
-            Upload();
-
-            var repository = new SyncRepository();
-            var result = new SyncDownloadResult();
-
-            var customers = new CustomerServer(_user.Credentials).Get(repository.GetLastModifiedDate(_user.AccountGUID, LastModifiedDateType.Customers) ?? DateTime.MinValue);
-            if (customers != null && customers.Count > 0)
+            lock (Lock)
             {
-                // Rows that still have a pending item keep their unsent local change.
-                foreach (var customer in customers.Where(x => repository.GetPendingSyncItem(x.GUID) == null))
-                {
-                    repository.Save(customer);
-                }
-                repository.SaveLastModifiedDate(_user.AccountGUID, customers.Max(x => x.Modified), LastModifiedDateType.Customers);
-                result.DidDownloadCustomers = true;
-            }
+                Upload();
 
-            var appointments = new AppointmentServer(_user.Credentials).Get(repository.GetLastModifiedDate(_user.AccountGUID, LastModifiedDateType.Appointments) ?? DateTime.MinValue);
-            if (appointments.Count > 0)
-            {
-                foreach (var appointment in appointments.Where(x => repository.GetPendingSyncItem(x.GUID) == null))
-                {
-                    repository.Save(appointment);
-                }
-                repository.SaveLastModifiedDate(_user.AccountGUID, appointments.Max(x => x.Modified), LastModifiedDateType.Appointments);
-                result.DidDownloadAppointments = true;
-            }
+                var repository = new SyncRepository();
+                var result = new SyncDownloadResult();
 
-            return result;
+                var customers = new CustomerServer(_user.Credentials).Get(repository.GetLastModifiedDate(_user.AccountGUID, LastModifiedDateType.Customers) ?? DateTime.MinValue);
+                if (customers != null && customers.Count > 0)
+                {
+                    // Rows that still have a pending item keep their unsent local change.
+                    foreach (var customer in customers.Where(x => repository.GetPendingSyncItem(x.GUID) == null))
+                    {
+                        repository.Save(customer);
+                    }
+                    repository.SaveLastModifiedDate(_user.AccountGUID, customers.Max(x => x.Modified), LastModifiedDateType.Customers);
+                    result.DidDownloadCustomers = true;
+                }
+
+                var appointments = new AppointmentServer(_user.Credentials).Get(repository.GetLastModifiedDate(_user.AccountGUID, LastModifiedDateType.Appointments) ?? DateTime.MinValue);
+                if (appointments.Count > 0)
+                {
+                    foreach (var appointment in appointments.Where(x => repository.GetPendingSyncItem(x.GUID) == null))
+                    {
+                        repository.Save(appointment);
+                    }
+                    repository.SaveLastModifiedDate(_user.AccountGUID, appointments.Max(x => x.Modified), LastModifiedDateType.Appointments);
+                    result.DidDownloadAppointments = true;
+                }
+
+                return result;
+            }
         }
 
         /// <summary>

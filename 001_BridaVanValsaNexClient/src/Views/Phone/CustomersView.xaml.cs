@@ -147,7 +147,9 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
                   var customers = _controller.GetCustomers();
                   Device.BeginInvokeOnMainThread(() =>
                   {
-                      UpdateCustomerListView(customers);
+                      // A search typed while this loaded has already filled the list.
+                      if (string.IsNullOrWhiteSpace(SearchBar.Text))
+                          UpdateCustomerListView(customers);
                   });
               }
               catch (UnauthorizedAccessException)
