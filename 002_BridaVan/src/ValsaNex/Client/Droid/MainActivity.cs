@@ -40,6 +40,7 @@ namespace BridaVan.ValsaNex.Client.Droid
             SvgImageRenderer.Init();
             CachedImageRenderer.Init();
             DeviceOrientationImplementation.Init();
+            DependencyService.RegisterSingleton<ICloseAndroidApp>(this);
             LoadApplication(new App());
 
             Theme theme = new Theme();

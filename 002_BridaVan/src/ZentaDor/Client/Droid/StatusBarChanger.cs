@@ -4,6 +4,7 @@ using BridaVan.ValsaNex.Client;
 using Android.App;
 using Android.Graphics;
 
+[assembly: Dependency(typeof(BridaVan.ZentaDor.Client.Droid.StatusBarChanger))]
 namespace BridaVan.ZentaDor.Client.Droid
 {
     public class StatusBarChanger : IStatusBarChanger
