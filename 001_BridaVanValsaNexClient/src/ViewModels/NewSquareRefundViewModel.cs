@@ -130,7 +130,7 @@ namespace BridaVan.ValsaNex.Client.ViewModels
         public void SetLocation(SquareLocation squareLocation)
         {
             _location = squareLocation;
-            LocationName = _location.name;
+            LocationName = _location?.name;
         }
 
         /// <summary>

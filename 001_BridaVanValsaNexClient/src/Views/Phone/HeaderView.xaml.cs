@@ -18,6 +18,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 
 		private double _statusBarHeight;
 		private bool _isRunningSyncAnimation;
+		private int _syncAnimationLoop;
 
         public Theme Theme { get; set; }
 
@@ -163,6 +164,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 			// ever drives SyncIcon.
 			if (this._isRunningSyncAnimation) return;
 			this._isRunningSyncAnimation = true;
+			var loop = ++this._syncAnimationLoop;
 
 			try
 			{
@@ -174,8 +176,9 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 					this.SyncIcon.IsVisible = true;
 
 					// The loop checks the flag only between turns, so after StopSyncingAnimation
-					// the icon finishes its current 800 ms turn before it halts.
-					while (this._isRunningSyncAnimation)
+					// the icon finishes its current 800 ms turn before it halts. A loop started
+					// during that turn takes over: two loops would abort each other's turn forever.
+					while (this._isRunningSyncAnimation && loop == this._syncAnimationLoop)
 					{
 						await this.SyncIcon.RotateTo(360, 800, Easing.Linear);
 						// Snapping back to 0 with zero duration lets the next RotateTo(360) spin a
