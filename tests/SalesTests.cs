@@ -91,6 +91,9 @@ namespace ValsaNex.Tests
             Host.WaitFor(() => page.FindByName<Grid>("PaymentsSection").IsVisible && !page.FindByName<ScrollView>("SummarySection").IsVisible, "the payments tab");
             var payment = Host.Run(() => page.FindByName<ListView>("PaymentListView").ItemsSource.Cast<SquareTenderCellViewModel>().Single());
             Assert.Equal(("$50.00", "1111"), (payment.PaymentAmount, payment.CardLastFour));
+
+            Tap(page, "CustomerButton");
+            Assert.Equal("Cleo Lee", Host.WaitForPage<CustomerPage>().ViewModel.Name);
         }
 
         [Fact]
