@@ -7,7 +7,7 @@ namespace BridaVan.ValsaNex.Client.Pages.LoginPages
 	{
         public SVG SVG { get { return SVG.Instance; } }
         public Theme Theme { get { return Theme.Instance; } }
-        public FontSize FontSize = FontSize.Instance;
+        public FontSize FontSize { get; } = FontSize.Instance;
 
 		public LoginOrSignUpPage()
 		{
