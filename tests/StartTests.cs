@@ -1,5 +1,8 @@
 using BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone;
 using BridaVan.ValsaNex.Client.Pages.LoginPages;
+using BridaVan.ValsaNex.Client.Views.Phone;
+using Plugin.Connectivity;
+using Xamarin.Forms;
 using Xunit;
 
 namespace ValsaNex.Tests
@@ -12,6 +15,17 @@ namespace ValsaNex.Tests
             var host = StartApp();
             host.WaitForPage<LoginOrSignUpPage>();
             Assert.Equal(new[] { nameof(CalendarPage), nameof(LoginOrSignUpPage) }, host.PagesShown.ToArray()[..2]);
+        }
+
+        [Fact]
+        public void TheHeaderShowsNoInternetOnlyWhileTheConnectionIsLost()
+        {
+            var page = StartApp().WaitForPage<LoginOrSignUpPage>();
+            var icon = page.FindByName<HeaderView>("HeaderView").FindByName<View>("syncNoInternetIcon");
+            Host.Run(() => CrossConnectivity.Current.IsConnected = false);
+            Assert.True(Host.Run(() => icon.IsVisible));
+            Host.Run(() => CrossConnectivity.Current.IsConnected = true);
+            Assert.False(Host.Run(() => icon.IsVisible));
         }
     }
 }

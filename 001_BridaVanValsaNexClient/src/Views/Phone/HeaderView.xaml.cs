@@ -204,13 +204,13 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 		}
 
 		/// <summary>
-		/// Any change in connectivity, whether lost or regained, replaces the sync icons with the
-		/// no-internet icon.
+		/// Any change in connectivity hides the sync icons; a lost connection shows the no-internet
+		/// icon in their place.
 		/// </summary>
 		private void Current_ConnectivityChanged(object sender, ConnectivityChangedEventArgs e)
         {
 			this.HideSyncIcons();
-			this.syncNoInternetIcon.IsVisible = true;
+			this.syncNoInternetIcon.IsVisible = !e.IsConnected;
         }
 
         private void OnDeviceRotated(DeviceOrientations deviceOrientations)
