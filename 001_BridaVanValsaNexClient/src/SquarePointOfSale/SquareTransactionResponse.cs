@@ -67,7 +67,7 @@ namespace BridaVan.ValsaNex.Client.SquarePointOfSale
             }
             else if (error_code == "UNSUPPORTED_API_VERSION")
             {
-                return "Make sure you are using the latest ZentaDor and Square Point of Sale app.";
+                return "Make sure you are using the latest " + Settings.AppName + " and Square Point of Sale app.";
             }
             else if (error_code == "USER_NOT_ACTIVATED")
             {
