@@ -106,11 +106,7 @@ namespace BridaVan.ValsaNex.Client.Controllers
             {
                 throw new ModalException("Please select a customer");
             }
-            lock (SyncService.Lock)
-            {
-                new AppointmentRepository().Save(appointment);
-                new SyncService(user).Queue(appointment.GUID, PendingSyncItemType.Appointment, method);
-            }
+            new SyncService(user).Queue(() => new AppointmentRepository().Save(appointment), appointment.GUID, PendingSyncItemType.Appointment, method);
         }
     }
 }

@@ -57,22 +57,14 @@ namespace BridaVan.ValsaNex.Client.Controllers
             customer.AccountGUID = user.AccountGUID;
             customer.Modified = DateTime.UtcNow;
             customer.IsActive = true;
-            lock (SyncService.Lock)
-            {
-                new CustomerRepository().Save(customer);
-                new SyncService(user).Queue(customer.GUID, PendingSyncItemType.Customer, PendingSyncItemMethod.Post);
-            }
+            new SyncService(user).Queue(() => new CustomerRepository().Save(customer), customer.GUID, PendingSyncItemType.Customer, PendingSyncItemMethod.Post);
         }
 
         public void Update(Customer customer)
         {
             var user = GetUser();
             customer.Modified = DateTime.UtcNow;
-            lock (SyncService.Lock)
-            {
-                new CustomerRepository().Save(customer);
-                new SyncService(user).Queue(customer.GUID, PendingSyncItemType.Customer, PendingSyncItemMethod.Put);
-            }
+            new SyncService(user).Queue(() => new CustomerRepository().Save(customer), customer.GUID, PendingSyncItemType.Customer, PendingSyncItemMethod.Put);
         }
 
         /// <summary>

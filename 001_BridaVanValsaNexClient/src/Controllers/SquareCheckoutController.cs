@@ -5,7 +5,6 @@ using Xamarin.Forms;
 using BridaVan.ValsaNex.Client.Enums;
 using BridaVan.ValsaNex.Client.Models;
 using BridaVan.ValsaNex.Client.Repositories;
-using BridaVan.ValsaNex.Client.Server;
 using BridaVan.ValsaNex.Client.SquarePointOfSale;
 
 namespace BridaVan.ValsaNex.Client.Controllers
@@ -35,12 +34,7 @@ namespace BridaVan.ValsaNex.Client.Controllers
 
         public void SyncLocationsWithServer()
         {
-            var user = GetUser();
-            var repository = new SquareCheckoutRepository();
-            foreach (var location in new SquareServer(user.Credentials).GetLocations())
-            {
-                repository.Save(location);
-            }
+            new SquareLocationController().SyncLocationsWithServer();
         }
 
         public void OnCheckout(Customer customer, Appointment appointment, SquareLocation location, string amount, string saleNote)

@@ -53,7 +53,6 @@ namespace BridaVan.ValsaNex.Client.Controllers
 
         public bool SyncWithServer()
         {
-            GetUser();
             return new SalesHistoryController().SyncWithServer();
         }
 

@@ -21,7 +21,7 @@ namespace BridaVan.ValsaNex.Client.Controllers
         /// Held by a sync and by a local save with its queueing, so a download never overwrites a
         /// row saved while it ran.
         /// </summary>
-        public static readonly object Lock = new object();
+        static readonly object Lock = new object();
 
         readonly User _user;
 
@@ -104,32 +104,36 @@ namespace BridaVan.ValsaNex.Client.Controllers
         }
 
         /// <summary>
-        /// Queues a saved row and tries the upload at once. An unsent Post for the same GUID is kept,
-        /// as the GUID is the item's key. Offline or on a server or network failure the item stays
-        /// queued for the next sync.
+        /// Saves a row locally, queues it and tries the upload at once, all under the sync's lock. An
+        /// unsent Post for the same GUID is kept, as the GUID is the item's key. Offline or on a
+        /// server or network failure the item stays queued for the next sync.
         /// </summary>
-        public void Queue(Guid GUID, PendingSyncItemType type, PendingSyncItemMethod method)
+        public void Queue(Action save, Guid GUID, PendingSyncItemType type, PendingSyncItemMethod method)
         {
-            var repository = new SyncRepository();
-            var pendingSyncItem = repository.GetPendingSyncItem(GUID);
-            if (pendingSyncItem == null || pendingSyncItem.Method != PendingSyncItemMethod.Post)
+            lock (Lock)
             {
-                repository.Save(new PendingSyncItem { GUID = GUID, Type = type, Method = method });
-            }
+                save();
+                var repository = new SyncRepository();
+                var pendingSyncItem = repository.GetPendingSyncItem(GUID);
+                if (pendingSyncItem == null || pendingSyncItem.Method != PendingSyncItemMethod.Post)
+                {
+                    repository.Save(new PendingSyncItem { GUID = GUID, Type = type, Method = method });
+                }
 
-            if (!CrossConnectivity.Current.IsConnected)
-            {
-                return;
-            }
-            try
-            {
-                Upload();
-            }
-            catch (ServerException)
-            {
-            }
-            catch (AggregateException)
-            {
+                if (!CrossConnectivity.Current.IsConnected)
+                {
+                    return;
+                }
+                try
+                {
+                    Upload();
+                }
+                catch (ServerException)
+                {
+                }
+                catch (AggregateException)
+                {
+                }
             }
         }
     }
