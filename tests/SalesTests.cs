@@ -31,7 +31,7 @@ namespace ValsaNex.Tests
         }
 
         [Fact]
-        public void TheChosenDateRangeSetsWhichSalesAreListed()
+        public void TheChosenDateRangeSetsWhichSalesAreListedAndATapOutsideDiscardsAChoice()
         {
             var history = SignUpAndConnectSquare("bea");
             Charge("bea", 4000);
@@ -49,6 +49,15 @@ namespace ValsaNex.Tests
 
             WaitForRows(history, "$15.00 Captured [Walk-in Customer]");
             Assert.Equal($"{from:d} - {to:d}", Host.Run(() => history.FindByName<Label>("DateRangeButtonLabel").Text));
+
+            Tap(history, "DateRangeButton");
+            Host.WaitFor(() => picker.IsVisible, "the date range picker");
+            Host.Run(() => picker.FindByName<DatePicker>("FromDatePicker").Date = DateTime.Today);
+            Tap(picker, "DateRangeViewBackground");
+            Host.WaitFor(() => !picker.IsVisible, "the picker to close");
+            Assert.Equal((from, to), Host.Run(() => (picker.SelectedFromDate, picker.SelectedToDate)));
+            Assert.Equal("255,136,14,79", AndroidHost.StatusBarChanger.Color);
+            WaitForRows(history, "$15.00 Captured [Walk-in Customer]");
         }
 
         [Fact]

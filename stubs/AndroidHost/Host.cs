@@ -42,6 +42,9 @@ namespace AndroidHost
         /// </summary>
         public List<Exception> Crashes => _platform.Crashes;
 
+        /// <summary>Addresses the phone opened in its browser since this start. Read it inside Run.</summary>
+        public List<Uri> UrisOpened => _platform.UrisOpened;
+
         Page _shown;
 
         /// <summary>
@@ -88,6 +91,9 @@ namespace AndroidHost
             host.Run(() =>
             {
                 _platform.Crashes.Clear();
+                _platform.UrisOpened.Clear();
+                StatusBarChanger.Color = null;
+                AppCloser.Closed = false;
                 host.App = new App();
                 Application.Current = host.App;
                 host.Watch();

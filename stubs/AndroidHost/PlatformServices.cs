@@ -47,6 +47,8 @@ namespace AndroidHost
         /// </summary>
         public List<Exception> Crashes { get; } = new List<Exception>();
 
+        public List<Uri> UrisOpened { get; } = new List<Uri>();
+
         public void Stop() => _queue.CompleteAdding();
 
         public bool IsInvokeRequired => Thread.CurrentThread != _mainThread;
@@ -95,7 +97,11 @@ namespace AndroidHost
 
         public IIsolatedStorageFile GetUserStoreForApplication() => new IsolatedStorage(System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication());
 
-        public void OpenUriAction(Uri uri) => Console.WriteLine("Open: " + uri);
+        public void OpenUriAction(Uri uri)
+        {
+            UrisOpened.Add(uri);
+            Console.WriteLine("Open: " + uri);
+        }
 
         public void StartTimer(TimeSpan interval, Func<bool> callback)
         {
