@@ -6,12 +6,13 @@ using Plugin.InAppBilling;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
 using Xamarin.Auth.Presenters;
-using SQPOSBinding;
+using Com.Squareup.Sdk.Pos;
 using Plugin.Permissions;
 using Xamarin.Auth;
 using SVG.Forms.Plugin.Droid;
 using DeviceOrientation.Forms.Plugin.Droid;
-using FFImageLoading.Forms.Droid;
+using FFImageLoading.Forms.Platform;
+using Plugin.CurrentActivity;
 using BridaVan.ValsaNex.Client.Droid.Login;
 using Android.Graphics;
 
@@ -21,7 +22,7 @@ namespace BridaVan.ValsaNex.Client.Droid
     /// Listing Orientation and ScreenSize keeps rotation from recreating the activity;
     /// OnConfigurationChanged runs instead.
     /// </summary>
-    [Activity(Label = "ValsaNex", Icon = "@drawable/icon", Theme = "@style/MyTheme", MainLauncher = false, ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize)]
+    [Activity(Label = "ValsaNex", Icon = "@drawable/icon", Theme = "@style/MyTheme", MainLauncher = true, ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize)]
     public class MainActivity : FormsAppCompatActivity, ICloseAndroidApp
     {
         protected override void OnCreate(Bundle bundle)
@@ -35,10 +36,12 @@ namespace BridaVan.ValsaNex.Client.Droid
 
             // Forms must be initialised before the renderer inits and LoadApplication below.
             global::Xamarin.Forms.Forms.Init(this, bundle);
+            // Billing, permissions, photos and sharing find the activity through this.
+            CrossCurrentActivity.Current.Init(this, bundle);
 
             Microsoft.Azure.Mobile.MobileCenter.Start("YOUR-MOBILE-CENTER-APP-SECRET", typeof(Microsoft.Azure.Mobile.Analytics.Analytics), typeof(Microsoft.Azure.Mobile.Crashes.Crashes));
             SvgImageRenderer.Init();
-            CachedImageRenderer.Init();
+            CachedImageRenderer.Init(true);
             DeviceOrientationImplementation.Init();
             DependencyService.RegisterSingleton<ICloseAndroidApp>(this);
             LoadApplication(new App());

@@ -4,8 +4,8 @@ using BridaVan.ValsaNex.Client;
 using Android.App;
 using Android.Graphics;
 
-[assembly: Dependency(typeof(BridaVan.ZentaDor.Client.Droid.StatusBarChanger))]
-namespace BridaVan.ZentaDor.Client.Droid
+[assembly: Dependency(typeof(BridaVan.ValsaNex.Client.Droid.StatusBarChanger))]
+namespace BridaVan.ValsaNex.Client.Droid
 {
     public class StatusBarChanger : IStatusBarChanger
     {
