@@ -25,6 +25,10 @@ namespace ValsaNex.Tests
         protected readonly RunningServer Server = StandInServer.Start();
         protected Host Host;
 
+        /// <summary>The status bar's colours as the host stand-in reports them: Theme.StatusBarRBG and DarkStatusBarRBG.</summary>
+        protected const string NormalStatusBar = "255,136,14,79";
+        protected const string DarkStatusBar = "255,33,13,24";
+
         protected AppTest()
         {
             CrossInAppBilling.Reset();

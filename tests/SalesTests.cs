@@ -56,7 +56,7 @@ namespace ValsaNex.Tests
             Tap(picker, "DateRangeViewBackground");
             Host.WaitFor(() => !picker.IsVisible, "the picker to close");
             Assert.Equal((from, to), Host.Run(() => (picker.SelectedFromDate, picker.SelectedToDate)));
-            Assert.Equal("255,136,14,79", AndroidHost.StatusBarChanger.Color);
+            Assert.Equal(NormalStatusBar, AndroidHost.StatusBarChanger.Color);
             WaitForRows(history, "$15.00 Captured [Walk-in Customer]");
         }
 

@@ -20,9 +20,6 @@ namespace ValsaNex.Tests
     /// </summary>
     public class ShellTests : AppTest
     {
-        const string NormalStatusBar = "255,136,14,79";
-        const string DarkStatusBar = "255,33,13,24";
-
         [Fact]
         public void TheMenuFadesInOverThePageWithADarkStatusBarAndItsCloseButtonFadesItOut()
         {
