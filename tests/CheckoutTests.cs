@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using AndroidHost;
+using BridaVan.ValsaNex.Client;
 using BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone;
 using BridaVan.ValsaNex.Client.Pages.CheckoutPages.Phone;
 using BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone;
@@ -106,6 +107,33 @@ namespace ValsaNex.Tests
             Host.WaitForPage<CustomerPage>();
             var tender = Server.State.Read(s => s.Tenders.Single());
             Assert.Equal((2000, location.SquareId, customer.SquareId), (tender.amount_money, tender.location_id, tender.customer_id));
+        }
+
+        [Fact]
+        public void APoundSterlingLocationIsChargedInPounds()
+        {
+            SignUpAndSubscribe("hal");
+            var location = Server.State.AddLocation("hal", new SquareLocation { name = "High St", timezone = "Europe/London", currency = Currency.GBP });
+            var view = ConnectSquare(OpenWalkInCheckout());
+            WaitForLocation(view, "High St");
+
+            Checkout(view, "£30", null);
+
+            Host.WaitForPage<SalesHistoryPage>();
+            var tender = Server.State.Read(s => s.Tenders.Single());
+            Assert.Equal((3000, Currency.GBP, location.SquareId), (tender.amount_money, tender.amount_currency, tender.location_id));
+        }
+
+        [Fact]
+        public void ACheckoutOpenedOfflineWarnsThatThereIsNoInternet()
+        {
+            SignUpAndSubscribe("ivy");
+            Plugin.Connectivity.CrossConnectivity.Current.IsConnected = false;
+
+            OpenWalkInCheckout();
+
+            WaitForAlert(Settings.NoInternetMessage);
+            Assert.Single(Host.Run(() => Host.Alerts.ToList()), a => a.Message == Settings.NoInternetMessage);
         }
 
         [Fact]

@@ -143,6 +143,25 @@ namespace ValsaNex.Tests
         }
 
         [Fact]
+        public void AnEditLeftWithBackChangesNeitherThePageNorTheNextEdit()
+        {
+            var calendar = SignUpAndSubscribe("ann");
+            OnServer("Mia", "Fox", phone: "(555) 222 - 3333");
+            var page = OpenCustomer(OpenCustomers(calendar), "Mia Fox");
+            var edit = OpenEdit(page);
+            Host.Run(() => { edit.FindByName<Entry>("LastNameTextBox").Text = "Gray"; edit.FindByName<Entry>("PhoneNumberTextBox").Text = "5550009999"; });
+
+            Tap(edit.FindByName<HeaderView>("HeaderView"), "BackButton");
+
+            Assert.Same(page, Host.WaitForPage<CustomerPage>());
+            var sent = CrossMessaging.Sent.Count;
+            Tap(page, "CallButton");
+            Assert.Equal(new[] { "Dialer: call 5552223333 (Mia Fox)" }, CrossMessaging.Sent.Skip(sent));
+            edit = OpenEdit(page);
+            Assert.Equal(("Fox", "(555) 222 - 3333"), Host.Run(() => (edit.FindByName<Entry>("LastNameTextBox").Text, edit.FindByName<Entry>("PhoneNumberTextBox").Text)));
+        }
+
+        [Fact]
         public void EditingSavesTheCustomerAndRefreshesItsPageAndTheList()
         {
             var calendar = SignUpAndSubscribe("ann");

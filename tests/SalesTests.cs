@@ -138,15 +138,8 @@ namespace ValsaNex.Tests
         [Fact]
         public void ASaleWithSeveralTendersIsRefundedThroughTheTenderPicker()
         {
-            var history = SignUpAndConnectSquare("fay");
-            var first = Charge("fay", 3000);
-            var second = Charge("fay", 2000);
-            Server.State.Read(s => second.transaction_id = first.transaction_id);
-            Tap(Header(history), "HeaderSyncButton");
-            WaitForRows(history, "$20.00 Captured [Walk-in Customer]", "$30.00 Captured [Walk-in Customer]");
-            Click(OpenSale(history, 1), "IssueRefundButton");
+            var (picker, second) = OpenTenderPicker("fay");
 
-            var picker = Host.WaitForPage<SquareRefundablesPage>();
             Assert.Equal(new[] { "$20.00", "$30.00" }, Host.Run(() => Refundables(picker).ToList()));
             Host.Run(() => picker.FindByName<ListView>("RefundableListView").SelectedItem = picker.SquareRefundableCellViewModels.Single(x => x.RefundableAmount == "$20.00"));
             var form = Host.WaitForPage<NewSquareRefundPage>();
@@ -156,6 +149,19 @@ namespace ValsaNex.Tests
             Host.WaitForPage<SquareRefundablesPage>();
             Host.WaitFor(() => Refundables(picker).SequenceEqual(new[] { "$15.00", "$30.00" }), "the refundable amounts less the refund");
             Assert.Equal(second.SquareId, Server.State.Read(s => s.Refunds.Single().tender_id));
+        }
+
+        [Fact]
+        public void AfterBackFromTheRefundFormTheSameTenderOpensItAgain()
+        {
+            var (picker, _) = OpenTenderPicker("hal");
+
+            for (var i = 0; i < 2; i++)
+            {
+                Host.Run(() => picker.FindByName<ListView>("RefundableListView").SelectedItem = picker.SquareRefundableCellViewModels.Single(x => x.RefundableAmount == "$20.00"));
+                Tap(Header(Host.WaitForPage<NewSquareRefundPage>()), "BackButton");
+                Assert.Same(picker, Host.WaitForPage<SquareRefundablesPage>());
+            }
         }
 
         [Fact]
@@ -196,6 +202,21 @@ namespace ValsaNex.Tests
             Host.WaitFor(() => !banner.IsVisible, "Square connected");
             Tap(Header(checkout), "BackButton");
             return Host.WaitForPage<SalesHistoryPage>();
+        }
+
+        /// <summary>
+        /// A sale paid with two tenders, $30.00 and then $20.00: its refund opens the tender picker.
+        /// </summary>
+        (SquareRefundablesPage, SquareTender) OpenTenderPicker(string user)
+        {
+            var history = SignUpAndConnectSquare(user);
+            var first = Charge(user, 3000);
+            var second = Charge(user, 2000);
+            Server.State.Read(s => second.transaction_id = first.transaction_id);
+            Tap(Header(history), "HeaderSyncButton");
+            WaitForRows(history, "$20.00 Captured [Walk-in Customer]", "$30.00 Captured [Walk-in Customer]");
+            Click(OpenSale(history, 1), "IssueRefundButton");
+            return (Host.WaitForPage<SquareRefundablesPage>(), second);
         }
 
         /// <summary>

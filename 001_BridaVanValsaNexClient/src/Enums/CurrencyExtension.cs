@@ -60,8 +60,7 @@ namespace BridaVan.ValsaNex.Client.Enums
         }
 
         /// <summary>
-        /// GBP and any other currency not listed throw, even though ToSymbol and ToDisplay accept
-        /// them.
+        /// Any currency not listed throws, even though ToSymbol and ToDisplay accept it.
         /// </summary>
         public static string ToSquareCurrency(this Currency currency)
         {
@@ -73,6 +72,8 @@ namespace BridaVan.ValsaNex.Client.Enums
                     return "CAD";
                 case Currency.AUD:
                     return "AUD";
+                case Currency.GBP:
+                    return "GBP";
                 default:
                     throw new Exception("Currency not supported");
             }

@@ -123,13 +123,6 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 		        OnMessageDispatch_CustomerUpdated
 		    );
 
-            // Connectivity is checked once, at construction, only to warn the user. Offline use is
-            // not blocked.
-            if (!CrossConnectivity.Current.IsConnected)
-            {
-                OnDisplayAlert?.Invoke(this, Settings.NoInternetMessage);
-            }
-
             // The view binds to itself, so XAML reaches ViewModel, IsBusy and the
             // Theme/SVG/FontSize singletons through this object.
             BindingContext = this;
@@ -141,6 +134,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
         }
 
         private bool _didLoad;
+        private bool _didCheckConnection;
 	    public void OnAppearing()
 	    {
 	        OnAppearing(null, null);
@@ -161,6 +155,14 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 
         private void OnAppearing(Customer customer, Appointment appointment)
         {
+            // Connectivity is checked once, on the first appearing, when the page already listens to
+            // OnDisplayAlert, only to warn the user. Offline use is not blocked.
+            if (!_didCheckConnection && !CrossConnectivity.Current.IsConnected)
+            {
+                OnDisplayAlert?.Invoke(this, Settings.NoInternetMessage);
+            }
+            _didCheckConnection = true;
+
             // _didLoad makes set-up happen once per view instance. Later calls leave the existing
             // view model as it is, even if they pass a different customer or appointment.
             if (_didLoad)

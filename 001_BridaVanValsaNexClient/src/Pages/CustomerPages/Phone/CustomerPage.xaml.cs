@@ -208,7 +208,9 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 
 		async void HeaderView_EditButton_Tapped(object sender, EventArgs e)
 		{
-			var customer = ViewModel.GetCustomer();
+			// The edit page binds two-way, so it gets its own copy of the stored customer: an edit
+			// left with Back changes nothing here.
+			var customer = _controller.GetCustomer(ViewModel.CustomerGUID);
 
 			Page newPage;
 			newPage = new EditCustomerPage(customer);

@@ -155,6 +155,8 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareTransactionPages.Phone
             {
                 if (e.SelectedItem is SquareRefundableCellViewModel squareRefundableCellViewModel)
                 {
+                    // Clearing the selection lets the same tender be opened again after Back.
+                    RefundableListView.SelectedItem = null;
                     var squareTender = squareRefundableCellViewModel.GetTender();
                     await Navigation.PushAsync(new NewSquareRefundPage(squareTender));
                 }
