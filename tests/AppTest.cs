@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using AndroidHost;
@@ -90,13 +92,31 @@ namespace ValsaNex.Tests
             Click(menu.FindByName<Grid>(entry).Children.OfType<Button>().Single());
         }
 
+        /// <summary>
+        /// Sets the phone's language to English (UK), which writes dates day first, until the test
+        /// ends. Amounts keep two decimals, as a phone's English (UK) has them.
+        /// </summary>
+        protected static void UseDayFirstDates()
+        {
+            var culture = (CultureInfo)CultureInfo.GetCultureInfo("en-GB").Clone();
+            culture.NumberFormat.NumberDecimalDigits = 2;
+            CultureInfo.DefaultThreadCurrentCulture = culture;
+        }
+
         protected void WaitForAlert(string message) =>
             Host.WaitFor(() => Host.Alerts.Any(a => a.Message == message), "alert " + message);
 
+        /// <summary>
+        /// Every test fails on what would have crashed the app on a phone, such as a view changed
+        /// off the main thread.
+        /// </summary>
         public virtual void Dispose()
         {
+            var crashes = Host?.Run(() => Host.Crashes.Select(c => c.Message).ToList());
+            CultureInfo.DefaultThreadCurrentCulture = null;
             Host?.Stop();
             Server.Dispose();
+            Assert.Empty(crashes ?? new List<string>());
         }
     }
 }

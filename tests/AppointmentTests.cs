@@ -36,6 +36,29 @@ namespace ValsaNex.Tests
             Assert.Single(Host.Run(() => Shown(calendar)));
         }
 
+        /// <summary>
+        /// The last change came down on 12 May, which English (UK) writes 12/05, and month first
+        /// that is 5 December: a change made on 1 June still comes down.
+        /// </summary>
+        [Fact]
+        public void APhoneThatWritesTheDayFirstGetsEveryLaterChange()
+        {
+            var calendar = SignUpAndSubscribe("ann");
+            UseDayFirstDates();
+            var ada = AddCustomer("Ada", "Lamb");
+            var first = AddAppointment(ada, Tomorrow.AddHours(10));
+            Server.State.Read(s => ada.Modified = first.Modified = new DateTime(2026, 5, 12, 10, 0, 0));
+            Sync(calendar);
+            WaitShown(calendar, "Ada Lamb");
+
+            var bo = AddCustomer("Bo", "Chan");
+            var second = AddAppointment(bo, Tomorrow.AddHours(12));
+            Server.State.Read(s => bo.Modified = second.Modified = new DateTime(2026, 6, 1, 10, 0, 0));
+            Sync(calendar);
+
+            WaitShown(calendar, "Bo Chan");
+        }
+
         [Fact]
         public void AnAppointmentOnTheCalendarOpensForViewingOrCheckout()
         {

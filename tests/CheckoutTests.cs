@@ -128,7 +128,7 @@ namespace ValsaNex.Tests
         public void ACheckoutOpenedOfflineWarnsThatThereIsNoInternet()
         {
             SignUpAndSubscribe("ivy");
-            Plugin.Connectivity.CrossConnectivity.Current.IsConnected = false;
+            Host.Run(() => Plugin.Connectivity.CrossConnectivity.Current.IsConnected = false);
 
             OpenWalkInCheckout();
 
@@ -154,6 +154,34 @@ namespace ValsaNex.Tests
 
             Assert.Same(page, Host.CurrentPage);
             Assert.Empty(Server.State.Read(s => s.Tenders.ToList()));
+        }
+
+        /// <summary>
+        /// Open checkouts hear of customer changes: one still waiting for Square has nothing to
+        /// change, and one showing the customer shows the new name.
+        /// </summary>
+        [Fact]
+        public void ACustomerAddedOrEditedWhileCheckoutsAreOpenIsSavedAndShownThere()
+        {
+            SignUpAndSubscribe("eli");
+            AddLocation("eli", "Main St");
+            OpenMenu(OpenWalkInCheckout(), "CustomersButton");
+            Tap(Host.WaitForPage<CustomersPage>().FindByName<HeaderView>("HeaderView"), "HeaderActionButton");
+            var form = Host.WaitForPage<AddCustomerPage>().FindByName<AddCustomerView>("AddCustomerView");
+            Host.Run(() => form.FindByName<Entry>("FirstNameTextBox").Text = "Zoe");
+            Click(form, "SaveButton");
+            Tap(Host.WaitForPage<CustomerPage>(), "CheckoutButton");
+            var view = ConnectSquare(Host.WaitForPage<CheckoutCustomerPage>());
+            WaitForLocation(view, "Main St");
+
+            Tap(view, "CustomerButton");
+            Tap(Host.WaitForPage<CustomerPage>().FindByName<HeaderView>("HeaderView"), "HeaderActionButton");
+            var edit = Host.WaitForPage<EditCustomerPage>();
+            Host.Run(() => edit.FindByName<Entry>("LastNameTextBox").Text = "Quinn");
+            Click(edit, "SaveButton");
+
+            Host.WaitFor(() => view.ViewModel.CustomerName == "Zoe Quinn", "the new name on the checkout");
+            Assert.DoesNotContain(Host.Alerts, a => a.Message == Settings.UnexpectedError);
         }
 
         [Fact]

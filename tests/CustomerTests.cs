@@ -161,12 +161,21 @@ namespace ValsaNex.Tests
             Assert.Equal(("Fox", "(555) 222 - 3333"), Host.Run(() => (edit.FindByName<Entry>("LastNameTextBox").Text, edit.FindByName<Entry>("PhoneNumberTextBox").Text)));
         }
 
+        /// <summary>
+        /// The list's row changes on the main thread, as its view would on a phone, and a page that
+        /// was closed before stays as it was.
+        /// </summary>
         [Fact]
         public void EditingSavesTheCustomerAndRefreshesItsPageAndTheList()
         {
             var calendar = SignUpAndSubscribe("ann");
             var guid = OnServer("Nia").GUID;
             var list = OpenCustomers(calendar);
+            var closed = OpenCustomer(list, "Nia");
+            Host.Run(() => closed.Navigation.PopAsync(false));
+            Host.WaitForPage<CustomersPage>();
+            var rowChangedOffTheMainThread = false;
+            Host.Run(() => Cells(list).Single()).PropertyChanged += (s, e) => rowChangedOffTheMainThread |= Device.IsInvokeRequired;
             var page = OpenCustomer(list, "Nia");
             var edit = OpenEdit(page);
 
@@ -178,6 +187,8 @@ namespace ValsaNex.Tests
             var saved = Server.State.Read(s => s.Customers.Single(c => c.GUID == guid));
             Assert.Equal(("Orr", "Short bob"), (saved.LastName, saved.Notes));
             Assert.Equal(new[] { "Nia Orr" }, Shown(list));
+            Assert.False(rowChangedOffTheMainThread);
+            Assert.Equal("Nia", Model(closed).Name);
         }
 
         [Fact]
@@ -228,10 +239,10 @@ namespace ValsaNex.Tests
             var page = OpenCustomer(OpenCustomers(calendar), "Sal");
             Host.AnswerAlert = a => a.Buttons != null ? "Camera" : null;
 
-            Plugin.Connectivity.CrossConnectivity.Current.IsConnected = false;
+            Host.Run(() => Plugin.Connectivity.CrossConnectivity.Current.IsConnected = false);
             Tap(page, "ImageButton");
             WaitForAlert("Can't change picture right now. Please check your internet connection.");
-            Plugin.Connectivity.CrossConnectivity.Current.IsConnected = true;
+            Host.Run(() => Plugin.Connectivity.CrossConnectivity.Current.IsConnected = true);
             CrossMedia.Current.IsCameraAvailable = false;
             Tap(page, "ImageButton");
             WaitForAlert(":( No camera available.");
@@ -279,7 +290,7 @@ namespace ValsaNex.Tests
         public void CustomersAddedAndEditedOfflineReachTheServerOnTheNextSync()
         {
             var list = OpenCustomers(SignUpAndSubscribe("ann"));
-            Plugin.Connectivity.CrossConnectivity.Current.IsConnected = false;
+            Host.Run(() => Plugin.Connectivity.CrossConnectivity.Current.IsConnected = false);
             Tap(list.FindByName<HeaderView>("HeaderView"), "HeaderActionButton");
             var add = Host.WaitForPage<AddCustomerPage>();
             Fill(Form(add), "Uma");
@@ -290,7 +301,7 @@ namespace ValsaNex.Tests
             Host.WaitForPage<CustomerPage>();
             Assert.Empty(Server.State.Read(s => s.Customers.ToList()));
 
-            Plugin.Connectivity.CrossConnectivity.Current.IsConnected = true;
+            Host.Run(() => Plugin.Connectivity.CrossConnectivity.Current.IsConnected = true);
             OpenCustomers(Host.CurrentPage);
 
             Host.WaitFor(() => Server.State.Read(s => s.Customers.Count == 1 && s.Customers[0].LastName == "Vo"), "the customer on the server");

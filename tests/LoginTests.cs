@@ -80,7 +80,7 @@ namespace ValsaNex.Tests
             StartApp("eve");
             Tap(Host.WaitForPage<LoginOrSignUpPage>(), "LoginButton");
             var page = Host.WaitForPage<LoginPage>();
-            Plugin.Connectivity.CrossConnectivity.Current.IsConnected = false;
+            Host.Run(() => Plugin.Connectivity.CrossConnectivity.Current.IsConnected = false);
             Tap(page, "InstagramLoginButton");
             WaitForAlert(Settings.NoInternetMessage);
         }

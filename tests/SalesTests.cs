@@ -30,6 +30,27 @@ namespace ValsaNex.Tests
             WaitForRows(history, "$25.00 Captured [Walk-in Customer]");
         }
 
+        /// <summary>
+        /// As on the calendar: the last sale came down on 12 May, 12/05 day first and 5 December
+        /// month first, and one changed on 1 June still comes down.
+        /// </summary>
+        [Fact]
+        public void APhoneThatWritesTheDayFirstGetsEveryLaterSale()
+        {
+            var history = SignUpAndConnectSquare("ann");
+            UseDayFirstDates();
+            var first = Charge("ann", 1000);
+            Server.State.Read(s => first.Modified = new DateTime(2026, 5, 12, 10, 0, 0));
+            Tap(Header(history), "HeaderSyncButton");
+            WaitForRows(history, "$10.00 Captured [Walk-in Customer]");
+
+            var second = Charge("ann", 2000);
+            Server.State.Read(s => second.Modified = new DateTime(2026, 6, 1, 10, 0, 0));
+            Tap(Header(history), "HeaderSyncButton");
+
+            WaitForRows(history, "$20.00 Captured [Walk-in Customer]", "$10.00 Captured [Walk-in Customer]");
+        }
+
         [Fact]
         public void TheChosenDateRangeSetsWhichSalesAreListedAndATapOutsideDiscardsAChoice()
         {

@@ -1,3 +1,5 @@
+using System;
+using System.Runtime.CompilerServices;
 using BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone;
 using BridaVan.ValsaNex.Client.Pages.LoginPages;
 using BridaVan.ValsaNex.Client.Views.Phone;
@@ -26,6 +28,23 @@ namespace ValsaNex.Tests
             Assert.True(Host.Run(() => icon.IsVisible));
             Host.Run(() => CrossConnectivity.Current.IsConnected = true);
             Assert.False(Host.Run(() => icon.IsVisible));
+
+            var closed = ClosedHeader(page);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            GC.Collect();
+            Assert.False(closed.IsAlive);
+        }
+
+        /// <summary>Opens the sign-in page and goes back; the header of the page that closed.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        WeakReference ClosedHeader(LoginOrSignUpPage from)
+        {
+            Tap(from, "LoginButton");
+            var page = Host.WaitForPage<LoginPage>();
+            Host.Run(() => page.Navigation.PopAsync(false));
+            Host.WaitForPage<LoginOrSignUpPage>();
+            return new WeakReference(page.FindByName<HeaderView>("HeaderView"));
         }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the Android host (MainActivity and Forms' Android platform): starts the app, shows
-// pages as a renderer would, prints each page and alert, and registers the platform services.
+// pages as a renderer would (off-main-thread view changes count as crashes), prints each page and
+// alert, and registers the platform services.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -192,10 +193,25 @@ namespace AndroidHost
 
         static readonly PropertyInfo IsPlatformEnabled = typeof(VisualElement).GetProperty("IsPlatformEnabled", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<VisualElement, object> Rendered = new System.Runtime.CompilerServices.ConditionalWeakTable<VisualElement, object>();
+
         static void Enable(Element element)
         {
             if (element is VisualElement visualElement)
+            {
                 IsPlatformEnabled.SetValue(visualElement, true);
+                // A renderer changes its Android view on the thread the change comes from, and
+                // Android throws when that is not the main thread.
+                if (!Rendered.TryGetValue(visualElement, out _))
+                {
+                    Rendered.Add(visualElement, null);
+                    visualElement.PropertyChanged += (sender, e) =>
+                    {
+                        if (_platform.IsInvokeRequired)
+                            _platform.BeginInvokeOnMainThread(() => _platform.Crashes.Add(new InvalidOperationException(sender.GetType().Name + "." + e.PropertyName + " changed off the main thread")));
+                    };
+                }
+            }
             foreach (var child in ((IElementController)element).LogicalChildren)
                 Enable(child);
             if (element is NavigationPage navigationPage)

@@ -240,7 +240,7 @@ static class Api
     static object Fail(ErrorType type, string message) =>
         new { Error = new Error { Title = "Error", Message = message, Type = type } };
 
-    /// <summary>The client sends DateTime.ToString() in the device culture; unreadable means "from the start".</summary>
+    /// <summary>The client sends DateTime.ToString(CultureInfo.InvariantCulture); en-US is read too, and unreadable means "from the start".</summary>
     static DateTime ParseDate(string text)
     {
         if (DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out var date)

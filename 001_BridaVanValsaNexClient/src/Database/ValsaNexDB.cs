@@ -13,26 +13,27 @@ namespace BridaVan.ValsaNex.Client.Database
 		{
 			get
 			{
-				// Lazy creation is not locked, so two threads at first access could each open a
-				// connection.
+				// Lazy creation is not locked, so two threads at first access could each open the
+				// connection; the field is set only once its tables exist.
 				if(_dbInstance == null)
 				{
 					// The file path comes from the platform IFileHelper registered with
 					// DependencyService.
-					_dbInstance = new SQLiteAsyncConnection (DependencyService.Get<IFileHelper> ().GetLocalFilePath (Settings.DBName), true);
+					var db = new SQLiteAsyncConnection (DependencyService.Get<IFileHelper> ().GetLocalFilePath (Settings.DBName), true);
 
 					// Each table is created before the connection is returned, so callers never
 					// see a missing table.
-					_dbInstance.CreateTableAsync<Account>().Wait();
-					_dbInstance.CreateTableAsync<SquareMerchant>().Wait();
-					_dbInstance.CreateTableAsync<LoginUser>().Wait();
-					_dbInstance.CreateTableAsync<Appointment>().Wait();
-					_dbInstance.CreateTableAsync<Customer>().Wait();
-					_dbInstance.CreateTableAsync<LastModifiedDate>().Wait();
-					_dbInstance.CreateTableAsync<PendingSyncItem>().Wait();
-					_dbInstance.CreateTableAsync<SquareRefund>().Wait();
-					_dbInstance.CreateTableAsync<SquareTender>().Wait();
-					_dbInstance.CreateTableAsync<SquareLocation>().Wait();
+					db.CreateTableAsync<Account>().Wait();
+					db.CreateTableAsync<SquareMerchant>().Wait();
+					db.CreateTableAsync<LoginUser>().Wait();
+					db.CreateTableAsync<Appointment>().Wait();
+					db.CreateTableAsync<Customer>().Wait();
+					db.CreateTableAsync<LastModifiedDate>().Wait();
+					db.CreateTableAsync<PendingSyncItem>().Wait();
+					db.CreateTableAsync<SquareRefund>().Wait();
+					db.CreateTableAsync<SquareTender>().Wait();
+					db.CreateTableAsync<SquareLocation>().Wait();
+					_dbInstance = db;
 				}
 
 				return _dbInstance;

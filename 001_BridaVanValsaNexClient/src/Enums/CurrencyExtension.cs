@@ -1,5 +1,6 @@
 using BridaVan.ValsaNex.Client.Enums;
 using System;
+using System.Globalization;
 
 namespace BridaVan.ValsaNex.Client.Enums
 {
@@ -51,7 +52,7 @@ namespace BridaVan.ValsaNex.Client.Enums
                 throw new ModalException("Invalid amount");
 
             // Rejects more than two decimal places, e.g. "12.345" fails while "12.34" gives 1234.
-            var split = value.ToString().Split('.');
+            var split = value.ToString(CultureInfo.InvariantCulture).Split('.');
 
             if (split.Length > 1 && split[1].Length > 2)
                 throw new ModalException("Invalid amount");

@@ -5,6 +5,7 @@ using BridaVan.ValsaNex.Client.Pages.CustomerPages.Server.Responses;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Text;
+using System.Globalization;
 using BridaVan.ValsaNex.Client.Server.Responses;
 
 namespace BridaVan.ValsaNex.Client.Server
@@ -21,8 +22,9 @@ namespace BridaVan.ValsaNex.Client.Server
 		public List<Customer> Get(DateTime lastModifiedDate)
 		{
 			var response = new GetCustomersResponse ();
-			// The date is formatted with the current culture and is not URL-escaped.
-			var url = Settings.APIUrl + string.Format ("/Customers?lastModifiedDate={0}", lastModifiedDate);
+			// The date is formatted with the invariant culture and URL-escaped, so the server reads
+			// the same date whatever the device's language.
+			var url = Settings.APIUrl + string.Format ("/Customers?lastModifiedDate={0}", Uri.EscapeDataString (lastModifiedDate.ToString (CultureInfo.InvariantCulture)));
 
 			var result = HttpClient.GetAsync (url).Result;
 			if (!result.IsSuccessStatusCode)

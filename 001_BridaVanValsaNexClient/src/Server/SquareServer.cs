@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 using System;
 using System.Net.Http;
 using System.Text;
+using System.Globalization;
 
 namespace BridaVan.ValsaNex.Client.Server
 {
@@ -48,8 +49,9 @@ namespace BridaVan.ValsaNex.Client.Server
 		public SquareTransactions GetTransactions(DateTime lastTenderModifiedDate, DateTime lastRefundModifiedDate)
 		{
 			var response = new GetSquareTransactionsResponse();
-			// Both dates are formatted with the current culture and are not URL-escaped.
-			var url = _url + string.Format("/Transactions?lastTenderModifiedDate={0}&lastRefundModifiedDate={1}", lastTenderModifiedDate, lastRefundModifiedDate);
+			// Both dates are formatted with the invariant culture and URL-escaped, so the server
+			// reads the same dates whatever the device's language.
+			var url = _url + string.Format("/Transactions?lastTenderModifiedDate={0}&lastRefundModifiedDate={1}", Uri.EscapeDataString(lastTenderModifiedDate.ToString(CultureInfo.InvariantCulture)), Uri.EscapeDataString(lastRefundModifiedDate.ToString(CultureInfo.InvariantCulture)));
 
 			var result = HttpClient.GetAsync (url).Result;
 			if (!result.IsSuccessStatusCode)

@@ -156,6 +156,8 @@ namespace BridaVan.ValsaNex.Client.ViewModels
             if (_transaction.Customer == null)
             {
                 ShowIcon = true;
+                ShowImage = false;
+                ImageUrl = null;
                 CustomerName = "[Walk-in Customer]";
                 return;
             }

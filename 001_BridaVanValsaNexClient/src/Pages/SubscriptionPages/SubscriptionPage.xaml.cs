@@ -138,9 +138,8 @@ namespace BridaVan.ValsaNex.Client.Pages.SubscriptionPages
 		}
 
 		/// <summary>
-		/// Loads the form on a background task; every UI change inside it is marshalled with
-		/// BeginInvokeOnMainThread, except IsBusy, which raises PropertyChanged from the worker
-		/// thread.
+		/// Loads the form on a background task; every UI change inside it, IsBusy included, is
+		/// marshalled with BeginInvokeOnMainThread.
 		/// </summary>
 		private void GetSubscriptionForm()
 		{
@@ -148,7 +147,7 @@ namespace BridaVan.ValsaNex.Client.Pages.SubscriptionPages
 			Task.Factory.StartNew(() =>
 			{
 				// Update ui.
-				IsBusy = true;
+				Device.BeginInvokeOnMainThread(() => IsBusy = true);
 				try
 				{
 					// Get the form.
@@ -207,7 +206,7 @@ namespace BridaVan.ValsaNex.Client.Pages.SubscriptionPages
 				finally
 				{
 					// Update UI.
-					IsBusy = false;
+					Device.BeginInvokeOnMainThread(() => IsBusy = false);
 				}
 			});
 		}

@@ -201,7 +201,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
                 }
                 finally
                 {
-                    IsBusy = false;
+                    Device.BeginInvokeOnMainThread(() => IsBusy = false);
                 }
             });
         }

@@ -66,26 +66,32 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 
         private void MessageDispatcher_OnCustomerUpdated(object sender, Customer customer)
         {
-            var c = CustomerCellViewModels.FirstOrDefault(x => x.GUID == customer.GUID);
+            var c = CustomerCellViewModels?.FirstOrDefault(x => x.GUID == customer.GUID);
 
-            // A customer not listed, such as one just added, reloads the list on the main thread
-            // with the current search text.
+            // A customer not listed, such as one just added or one sent before the first load,
+            // reloads the list on the main thread with the current search text.
             if (c == null)
             {
                 Device.BeginInvokeOnMainThread(() => GetCustomers(SearchBar.Text));
                 return;
             }
 
+            // The message may come from a worker thread, so the bound list and cells change on
+            // the main thread.
             if (!customer.IsActive)
             {
-                CustomerCellViewModels.Remove(c);
-                // Removing from the same list instance raises no property change, so a new list is
-                // assigned to make the ListView's ItemsSource binding refresh and drop the row.
-                CustomerCellViewModels = new List<CustomerCellViewModel>(CustomerCellViewModels);
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    CustomerCellViewModels.Remove(c);
+                    // Removing from the same list instance raises no property change, so a new
+                    // list is assigned to make the ListView's ItemsSource binding refresh and drop
+                    // the row.
+                    CustomerCellViewModels = new List<CustomerCellViewModel>(CustomerCellViewModels);
+                });
                 return;
             }
 
-            c.OnUpdateCustomer(customer);
+            Device.BeginInvokeOnMainThread(() => c.OnUpdateCustomer(customer));
         }
         void CustomerListView_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {

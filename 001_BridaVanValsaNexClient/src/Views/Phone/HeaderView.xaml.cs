@@ -65,7 +65,18 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
             tapGesture.Tapped += (sender, e) => this.HeaderActionButton_Tapped?.Invoke(this, EventArgs.Empty);
             this.HeaderActionButton.GestureRecognizers.Add(tapGesture);
 
-            CrossConnectivity.Current.ConnectivityChanged += this.Current_ConnectivityChanged;
+            // The plugin lives as long as the app, so it holds this view only weakly: the header
+            // of a closed page can be collected, and its handler is then removed.
+            var header = new WeakReference<HeaderView>(this);
+            EventHandler<ConnectivityChangedEventArgs> connectivityChanged = null;
+            connectivityChanged = (sender, e) =>
+            {
+                if (header.TryGetTarget(out var view))
+                    view.Current_ConnectivityChanged(sender, e);
+                else
+                    CrossConnectivity.Current.ConnectivityChanged -= connectivityChanged;
+            };
+            CrossConnectivity.Current.ConnectivityChanged += connectivityChanged;
 
             if (Device.RuntimePlatform == "iOS")
             {

@@ -169,8 +169,8 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
                 return;
 
             // When Square is not authenticated, the view model is never created and _didLoad stays
-            // false. Handlers that read ViewModel (appointment tap, update messages) assume a
-            // set-up has already succeeded.
+            // false. The appointment tap handler, which reads ViewModel, assumes a set-up has
+            // already succeeded.
             if (!_controller.IsSquareAuthenticated())
                 return;
 
@@ -251,10 +251,9 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 	                }
 	                finally
 	                {
-	                    // This runs on the worker thread, and it can run before the queued
-	                    // main-thread block that also clears IsBusy and sets the location. The
-	                    // spinner may therefore stop just before the location appears.
-	                    IsBusy = false;
+	                    // Queued after the main-thread block that also clears IsBusy and sets the
+	                    // location, so the spinner stops once the location appears.
+	                    Device.BeginInvokeOnMainThread(() => IsBusy = false);
 	                }
 	            });
 	        }
@@ -298,9 +297,14 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
             }
         }
 
-        private void OnMessageDispatch_AppointmentUpdated(MessageDispatch sender, Appointment appointment)
+        /// <summary>
+        /// Messages may come from a worker thread, so the bound ViewModel is read and replaced on
+        /// the main thread. Before a set-up, such as while Square is not connected, there is no
+        /// ViewModel and nothing to update.
+        /// </summary>
+        private void OnMessageDispatch_AppointmentUpdated(MessageDispatch sender, Appointment appointment) => Device.BeginInvokeOnMainThread(() =>
         {
-            var appointmentViewModel = ViewModel.GetAppointment();
+            var appointmentViewModel = ViewModel?.GetAppointment();
 
             // Ignore updates for appointments other than the one being checked out, and do nothing
             // when no appointment is selected.
@@ -318,11 +322,11 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
                 ViewModel.GetCustomer(),
                 appointment
             );
-        }
+        });
 
-        private void OnMessageDispatch_CustomerUpdated(MessageDispatch sender, Customer customer)
+        private void OnMessageDispatch_CustomerUpdated(MessageDispatch sender, Customer customer) => Device.BeginInvokeOnMainThread(() =>
         {
-            if (ViewModel.GetCustomer() == null)
+            if (ViewModel?.GetCustomer() == null)
                 return;
 
             if (ViewModel.GetCustomer().GUID != customer.GUID)
@@ -337,7 +341,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
             }
 
             ViewModel = ViewModel.New(customer, ViewModel.GetAppointment());
-        }
+        });
 
     }
 }

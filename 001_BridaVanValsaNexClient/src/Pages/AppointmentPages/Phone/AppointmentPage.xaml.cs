@@ -309,7 +309,7 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
                 }
                 catch (ServerException)
                 {
-                    this.IsBusy = false;
+                    Device.BeginInvokeOnMainThread(() => this.IsBusy = false);
                 }
                 catch (Exception)
                 {

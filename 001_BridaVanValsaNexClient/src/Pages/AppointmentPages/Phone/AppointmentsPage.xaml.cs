@@ -105,24 +105,25 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
         private void MessageDispatch_AppointmentCreated(MessageDispatch messageDispatch, Appointment appointment)
         {
             // Messages are broadcast for every customer, so only this page's customer triggers a
-            // reload.
+            // reload. They may come from a worker thread, so the bound list is set on the main
+            // thread.
             if (this._customer.GUID != appointment.CustomerGUID)
             {
                 return;
             }
 
-            this.GetAppointments();
+            Device.BeginInvokeOnMainThread(this.GetAppointments);
         }
 
         public void MessageDispatch_AppointmentUpdated(MessageDispatch messageDispatch, Appointment appointment)
         {
-            // Same customer filter as for created appointments.
+            // Same customer filter and thread as for created appointments.
             if (this._customer.GUID != appointment.CustomerGUID)
             {
                 return;
             }
 
-            this.GetAppointments();
+            Device.BeginInvokeOnMainThread(this.GetAppointments);
         }
 
         private void GetAppointments()

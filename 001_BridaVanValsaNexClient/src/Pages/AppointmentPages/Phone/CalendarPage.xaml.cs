@@ -206,8 +206,9 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
                 {
 
                     string action = await DisplayActionSheet(scheduleAppointment.Subject, "Cancel", null, "Checkout", "View Appointment");
-                    // Any result other than "Cancel" or "Checkout" opens the appointment details.
-                    if (action != "Cancel")
+                    // A dismissed sheet (null) or "Cancel" does nothing; "Checkout" checks out, and
+                    // any other result opens the appointment details.
+                    if (action != null && action != "Cancel")
                     {
                         //Get the selected Appointment from the schedule appointment.
                         Guid selectedAppointmentGUID = scheduleAppointment.GetAppointmentGUID();

@@ -223,29 +223,29 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
                 }
                 catch (ModalException ex)
                 {
-                    IsBusy = false;
                     Device.BeginInvokeOnMainThread(async () =>
                     {
+                        IsBusy = false;
                         await DisplayAlert(Settings.AppName, ex.Message, "Ok");
                     });
                 }
                 catch (UnauthorizedAccessException)
                 {
-                    IsBusy = false;
                     Device.BeginInvokeOnMainThread(async () =>
                     {
+                        IsBusy = false;
                         await Navigation.PushAsync(new LoginPages.LoginOrSignUpPage(), true);
                     });
                 }
                 catch (ServerException)
                 {
-                    IsBusy = false;
+                    Device.BeginInvokeOnMainThread(() => IsBusy = false);
                 }
                 catch (Exception)
                 {
-                    IsBusy = false;
                     Device.BeginInvokeOnMainThread(async () =>
                     {
+                        IsBusy = false;
                         await DisplayAlert(Settings.AppName, Settings.UnexpectedError, "Ok");
                     });
                 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 using Newtonsoft.Json;
 
@@ -26,9 +27,9 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Server
 		public List<Appointment> Get(DateTime lastModifiedDate)
 		{
 			GetAppointmentsResponse getAppointmentsResponse = new GetAppointmentsResponse();
-			// The date is formatted with the current culture and is not URL-encoded, so the query
-			// text depends on device settings.
-			string GetUrl = Settings.APIUrl + string.Format("/Appointments?lastModifiedDate={0}",lastModifiedDate); 
+			// The date is formatted with the invariant culture and URL-encoded, so the query text
+			// does not depend on device settings.
+			string GetUrl = Settings.APIUrl + string.Format("/Appointments?lastModifiedDate={0}",Uri.EscapeDataString(lastModifiedDate.ToString(CultureInfo.InvariantCulture))); 
 			// Blocking on .Result can deadlock if called from the UI thread.
 			HttpResponseMessage GetResponse = this.HttpClient.GetAsync(GetUrl).Result;
 			if(!GetResponse.IsSuccessStatusCode)

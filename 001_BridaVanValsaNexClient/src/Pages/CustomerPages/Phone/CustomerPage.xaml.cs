@@ -185,6 +185,16 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 		}
 
 		/// <summary>
+		/// A page taken off the stack stops listening, so it no longer reloads or removes itself.
+		/// </summary>
+		protected override void OnParentSet()
+		{
+			base.OnParentSet();
+			if (Parent == null)
+				MessagingCenter.Unsubscribe<MessageDispatch, Customer>(this, MessageDispatch.CustomerUpdatedMsgKey);
+		}
+
+		/// <summary>
 		/// Reloads the customer off the UI thread and replaces the whole view model, which raises a
 		/// ViewModel change for the bindings. If the customer is missing or inactive, the page pops
 		/// instead.
@@ -225,8 +235,8 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 		}
 
 		/// <summary>
-		/// The action sheet includes Cancel, and a dismissed sheet may return null. Anything other
-		/// than Cancel or Camera falls through to the library picker.
+		/// The action sheet includes Cancel, and a dismissed sheet returns null; both pick nothing.
+		/// Any other answer than Camera falls through to the library picker.
 		/// </summary>
 		async void CustomerImageButton_Tapped(object sender, EventArgs e)
 		{
@@ -238,7 +248,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 				return;
 			}
 			var response = await DisplayActionSheet("Get Photo from", "Cancel", null, "Library", "Camera");
-			if (String.Equals(response, "Cancel", StringComparison.OrdinalIgnoreCase))
+			if (response == null || String.Equals(response, "Cancel", StringComparison.OrdinalIgnoreCase))
 				return;
 
 			var useCamera = String.Equals(response, "Camera", StringComparison.OrdinalIgnoreCase);
@@ -390,7 +400,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 					}
 					finally
 					{
-						IsBusy = false;
+						Device.BeginInvokeOnMainThread(() => IsBusy = false);
 					}
 				});
 			});
@@ -443,7 +453,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 				}
 				finally
 				{
-					IsBusy = false;
+					Device.BeginInvokeOnMainThread(() => IsBusy = false);
 				}
 			});
 		}

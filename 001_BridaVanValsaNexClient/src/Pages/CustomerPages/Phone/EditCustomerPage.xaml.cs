@@ -161,17 +161,17 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 				return;
 			}
 
-			// The update runs off the UI thread, so navigation and alerts are sent back to the
-			// main thread. IsBusy drives the overlay that covers the page while this runs.
+			// The update runs off the UI thread, so navigation, alerts and IsBusy are sent back to
+			// the main thread. IsBusy drives the overlay that covers the page while this runs.
 			Task.Factory.StartNew(() => 
 			{
 				try 
 				{
-					IsBusy = true;
+					Device.BeginInvokeOnMainThread(() => IsBusy = true);
 
 					_controller.Update(_customer);
 
-					IsBusy = false;
+					Device.BeginInvokeOnMainThread(() => IsBusy = false);
 
 					var message = new MessageDispatch();
 
@@ -203,7 +203,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 						              "Ok");
 					});
 				}finally{
-					IsBusy = false;
+					Device.BeginInvokeOnMainThread(() => IsBusy = false);
 				}
 			});
 		}
