@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using AndroidHost;
 using BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone;
 using BridaVan.ValsaNex.Client.Pages.LoginPages;
@@ -101,6 +102,20 @@ namespace ValsaNex.Tests
             var culture = (CultureInfo)CultureInfo.GetCultureInfo("en-GB").Clone();
             culture.NumberFormat.NumberDecimalDigits = 2;
             CultureInfo.DefaultThreadCurrentCulture = culture;
+        }
+
+        /// <summary>
+        /// Taps the header's sync when the server has nothing new: after the sync and the icon's
+        /// last 800 ms turn, the icon stands still.
+        /// </summary>
+        protected void SyncingNothingNewStopsTheSpinner(Page page)
+        {
+            var header = page.FindByName<HeaderView>("HeaderView");
+            Tap(header, "HeaderSyncButton");
+            Thread.Sleep(2000);
+            var icon = header.FindByName<View>("SyncIcon");
+            for (var i = 0; i < 10; i++, Thread.Sleep(100))
+                Assert.Equal(0, Host.Run(() => icon.Rotation));
         }
 
         protected void WaitForAlert(string message) =>

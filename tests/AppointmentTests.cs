@@ -57,6 +57,7 @@ namespace ValsaNex.Tests
             Sync(calendar);
 
             WaitShown(calendar, "Bo Chan");
+            SyncingNothingNewStopsTheSpinner(calendar);
         }
 
         [Fact]

@@ -49,6 +49,8 @@ namespace ValsaNex.Tests
             Tap(Header(history), "HeaderSyncButton");
 
             WaitForRows(history, "$20.00 Captured [Walk-in Customer]", "$10.00 Captured [Walk-in Customer]");
+            SyncingNothingNewStopsTheSpinner(history);
+            SyncingNothingNewStopsTheSpinner(OpenSale(history, 0));
         }
 
         [Fact]
@@ -87,12 +89,15 @@ namespace ValsaNex.Tests
             var history = SignUpAndConnectSquare("cat");
             AddCustomer("Cleo", "C-CLEO");
             AddCustomer("Dora", null);
-            Charge("cat", 3000, "C-CLEO");
-            Charge("cat", 1200);
+            var cleo = Charge("cat", 3000, "C-CLEO");
+            var walkIn = Charge("cat", 1200);
+            // In whole seconds, as the sync sends its dates, so the next sync brings nothing new.
+            Server.State.Read(s => cleo.Modified = walkIn.Modified = DateTime.Today);
 
             Tap(OpenCustomer(history, "Cleo"), "SalesHistoryButton");
             var cleos = Host.WaitForPage<CustomerSalesHistoryPage>();
             WaitForRows(cleos, "$30.00 Captured Cleo Lee");
+            SyncingNothingNewStopsTheSpinner(cleos);
 
             // Dora has no Square id: the walk-in sale is not hers, here or in the sales history.
             Tap(OpenCustomer(cleos, "Dora"), "SalesHistoryButton");
