@@ -64,35 +64,33 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
             SyncWithServer();
         }
 
-        private void MessageDispatcher_OnCustomerUpdated(object sender, Customer customer)
+        /// <summary>
+        /// The message may come from a worker thread, so the bound list and its cells are read and
+        /// changed on the main thread.
+        /// </summary>
+        private void MessageDispatcher_OnCustomerUpdated(object sender, Customer customer) => Device.BeginInvokeOnMainThread(() =>
         {
             var c = CustomerCellViewModels?.FirstOrDefault(x => x.GUID == customer.GUID);
 
             // A customer not listed, such as one just added or one sent before the first load,
-            // reloads the list on the main thread with the current search text.
+            // reloads the list with the current search text.
             if (c == null)
             {
-                Device.BeginInvokeOnMainThread(() => GetCustomers(SearchBar.Text));
+                GetCustomers(SearchBar.Text);
                 return;
             }
 
-            // The message may come from a worker thread, so the bound list and cells change on
-            // the main thread.
             if (!customer.IsActive)
             {
-                Device.BeginInvokeOnMainThread(() =>
-                {
-                    CustomerCellViewModels.Remove(c);
-                    // Removing from the same list instance raises no property change, so a new
-                    // list is assigned to make the ListView's ItemsSource binding refresh and drop
-                    // the row.
-                    CustomerCellViewModels = new List<CustomerCellViewModel>(CustomerCellViewModels);
-                });
+                CustomerCellViewModels.Remove(c);
+                // Removing from the same list instance raises no property change, so a new list is
+                // assigned to make the ListView's ItemsSource binding refresh and drop the row.
+                CustomerCellViewModels = new List<CustomerCellViewModel>(CustomerCellViewModels);
                 return;
             }
 
-            Device.BeginInvokeOnMainThread(() => c.OnUpdateCustomer(customer));
-        }
+            c.OnUpdateCustomer(customer);
+        });
         void CustomerListView_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
             if (e.SelectedItem == null) return;
