@@ -118,6 +118,9 @@ namespace ValsaNex.Tests
                 Assert.Equal(0, Host.Run(() => icon.Rotation));
         }
 
+        /// <summary>The network goes down or comes back; Android says so on the main thread.</summary>
+        protected void SetConnected(bool connected) => Host.Run(() => Plugin.Connectivity.CrossConnectivity.Current.IsConnected = connected);
+
         protected void WaitForAlert(string message) =>
             Host.WaitFor(() => Host.Alerts.Any(a => a.Message == message), "alert " + message);
 

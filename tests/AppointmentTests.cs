@@ -230,10 +230,10 @@ namespace ValsaNex.Tests
             Host.WaitFor(() => Server.State.Read(s => s.Appointments.Count) == 1, "the upload");
         }
 
-        /// <summary>Offline, the phone says so (on the main thread, as Android does) and nothing reaches the server.</summary>
+        /// <summary>Offline, the phone says so and nothing reaches the server.</summary>
         void SetOnline(bool online)
         {
-            Host.Run(() => Plugin.Connectivity.CrossConnectivity.Current.IsConnected = online);
+            SetConnected(online);
             Settings.APIUrl = online ? Server.ApiUrl : "http://127.0.0.1:9/api";
         }
 

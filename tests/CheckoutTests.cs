@@ -128,7 +128,7 @@ namespace ValsaNex.Tests
         public void ACheckoutOpenedOfflineWarnsThatThereIsNoInternet()
         {
             SignUpAndSubscribe("ivy");
-            Host.Run(() => Plugin.Connectivity.CrossConnectivity.Current.IsConnected = false);
+            SetConnected(false);
 
             OpenWalkInCheckout();
 

@@ -239,10 +239,10 @@ namespace ValsaNex.Tests
             var page = OpenCustomer(OpenCustomers(calendar), "Sal");
             Host.AnswerAlert = a => a.Buttons != null ? "Camera" : null;
 
-            Host.Run(() => Plugin.Connectivity.CrossConnectivity.Current.IsConnected = false);
+            SetConnected(false);
             Tap(page, "ImageButton");
             WaitForAlert("Can't change picture right now. Please check your internet connection.");
-            Host.Run(() => Plugin.Connectivity.CrossConnectivity.Current.IsConnected = true);
+            SetConnected(true);
             CrossMedia.Current.IsCameraAvailable = false;
             Tap(page, "ImageButton");
             WaitForAlert(":( No camera available.");
@@ -290,7 +290,7 @@ namespace ValsaNex.Tests
         public void CustomersAddedAndEditedOfflineReachTheServerOnTheNextSync()
         {
             var list = OpenCustomers(SignUpAndSubscribe("ann"));
-            Host.Run(() => Plugin.Connectivity.CrossConnectivity.Current.IsConnected = false);
+            SetConnected(false);
             Tap(list.FindByName<HeaderView>("HeaderView"), "HeaderActionButton");
             var add = Host.WaitForPage<AddCustomerPage>();
             Fill(Form(add), "Uma");
@@ -301,7 +301,7 @@ namespace ValsaNex.Tests
             Host.WaitForPage<CustomerPage>();
             Assert.Empty(Server.State.Read(s => s.Customers.ToList()));
 
-            Host.Run(() => Plugin.Connectivity.CrossConnectivity.Current.IsConnected = true);
+            SetConnected(true);
             OpenCustomers(Host.CurrentPage);
 
             Host.WaitFor(() => Server.State.Read(s => s.Customers.Count == 1 && s.Customers[0].LastName == "Vo"), "the customer on the server");

@@ -80,7 +80,7 @@ namespace ValsaNex.Tests
             StartApp("eve");
             Tap(Host.WaitForPage<LoginOrSignUpPage>(), "LoginButton");
             var page = Host.WaitForPage<LoginPage>();
-            Host.Run(() => Plugin.Connectivity.CrossConnectivity.Current.IsConnected = false);
+            SetConnected(false);
             Tap(page, "InstagramLoginButton");
             WaitForAlert(Settings.NoInternetMessage);
         }

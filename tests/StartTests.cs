@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone;
 using BridaVan.ValsaNex.Client.Pages.LoginPages;
 using BridaVan.ValsaNex.Client.Views.Phone;
-using Plugin.Connectivity;
 using Xamarin.Forms;
 using Xunit;
 
@@ -24,9 +23,9 @@ namespace ValsaNex.Tests
         {
             var page = StartApp().WaitForPage<LoginOrSignUpPage>();
             var icon = page.FindByName<HeaderView>("HeaderView").FindByName<View>("syncNoInternetIcon");
-            Host.Run(() => CrossConnectivity.Current.IsConnected = false);
+            SetConnected(false);
             Assert.True(Host.Run(() => icon.IsVisible));
-            Host.Run(() => CrossConnectivity.Current.IsConnected = true);
+            SetConnected(true);
             Assert.False(Host.Run(() => icon.IsVisible));
 
             var closed = ClosedHeader(page);
