@@ -2078,8 +2078,8 @@ namespace Com.Squareup.Sdk.Pos {
 				// TransferLocalRef hands the local reference returned by valueOf to the managed
 				// wrapper, which then owns and releases it. Deleting it here as well would free it
 				// twice.
-				var __rm = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.CurrencyCode> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
-				return __rm;
+				var __ret = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.CurrencyCode> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+				return __ret;
 			} finally {
 				// The Java string made from name is a local reference owned by this method. It is
 				// deleted in finally so it is freed whether valueOf returns or throws. Under Java

@@ -265,8 +265,8 @@ namespace Com.Squareup.Sdk.Pos
 			// The currency goes across as the Java reference behind the wrapper. A null currency
 			// passes a null Java reference, and this side does no check.
 			__args [1] = new JValue (currencyCode);
-			var __rsval = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.Builder> (JNIEnv.CallObjectMethod  (Handle, id_newBuilder_ILcom_squareup_sdk_pos_CurrencyCode_, __args), JniHandleOwnership.TransferLocalRef);
-			return __rsval;
+			var __ret = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.Builder> (JNIEnv.CallObjectMethod  (Handle, id_newBuilder_ILcom_squareup_sdk_pos_CurrencyCode_, __args), JniHandleOwnership.TransferLocalRef);
+			return __ret;
 		}
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.squareup.sdk.pos']/class[@name='ChargeRequest.Builder']"
 		[global::Android.Runtime.Register ("com/squareup/sdk/pos/ChargeRequest$Builder", DoNotGenerateAcw=true)]
@@ -322,8 +322,8 @@ namespace Com.Squareup.Sdk.Pos
 				// Timeout and unit go to Java unchanged. No range check happens on this side.
 				__args [0] = new JValue (timeout);
 				__args [1] = new JValue (unit);
-				var __rsval = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.Builder> (JNIEnv.CallObjectMethod  (Handle, id_autoReturn_JLjava_util_concurrent_TimeUnit_, __args), JniHandleOwnership.TransferLocalRef);
-				return __rsval;
+				var __ret = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.Builder> (JNIEnv.CallObjectMethod  (Handle, id_autoReturn_JLjava_util_concurrent_TimeUnit_, __args), JniHandleOwnership.TransferLocalRef);
+				return __ret;
 			}
 
 			static IntPtr id_build;
@@ -351,8 +351,8 @@ namespace Com.Squareup.Sdk.Pos
 				try {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (native_customerId);
-					var __rsval = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.Builder> (JNIEnv.CallObjectMethod  (Handle, id_customerId_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
-					return __rsval;
+					var __ret = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.Builder> (JNIEnv.CallObjectMethod  (Handle, id_customerId_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+					return __ret;
 				} finally {
 					JNIEnv.DeleteLocalRef (native_customerId);
 				}
@@ -371,8 +371,8 @@ namespace Com.Squareup.Sdk.Pos
 				try {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (native_locationId);
-					var __rsval = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.Builder> (JNIEnv.CallObjectMethod  (Handle, id_enforceBusinessLocation_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
-					return __rsval;
+					var __ret = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.Builder> (JNIEnv.CallObjectMethod  (Handle, id_enforceBusinessLocation_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+					return __ret;
 				} finally {
 					JNIEnv.DeleteLocalRef (native_locationId);
 				}
@@ -389,8 +389,8 @@ namespace Com.Squareup.Sdk.Pos
 				try {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (native_note);
-					var __rsval = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.Builder> (JNIEnv.CallObjectMethod  (Handle, id_note_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
-					return __rsval;
+					var __ret = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.Builder> (JNIEnv.CallObjectMethod  (Handle, id_note_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+					return __ret;
 				} finally {
 					JNIEnv.DeleteLocalRef (native_note);
 				}
@@ -407,8 +407,8 @@ namespace Com.Squareup.Sdk.Pos
 				try {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (native_requestMetadata);
-					var __rsval = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.Builder> (JNIEnv.CallObjectMethod  (Handle, id_requestMetadata_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
-					return __rsval;
+					var __ret = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.Builder> (JNIEnv.CallObjectMethod  (Handle, id_requestMetadata_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+					return __ret;
 				} finally {
 					JNIEnv.DeleteLocalRef (native_requestMetadata);
 				}
@@ -432,8 +432,8 @@ namespace Com.Squareup.Sdk.Pos
 				try {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (native_tenderTypes);
-					var __rsval = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.Builder> (JNIEnv.CallObjectMethod  (Handle, id_restrictTendersTo_arrayLcom_squareup_sdk_pos_ChargeRequest_TenderType_, __args), JniHandleOwnership.TransferLocalRef);
-					return __rsval;
+					var __ret = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.Builder> (JNIEnv.CallObjectMethod  (Handle, id_restrictTendersTo_arrayLcom_squareup_sdk_pos_ChargeRequest_TenderType_, __args), JniHandleOwnership.TransferLocalRef);
+					return __ret;
 				} finally {
 					// A null argument has no Java array behind it, so there is nothing to copy
 					// back or free.
@@ -460,8 +460,8 @@ namespace Com.Squareup.Sdk.Pos
 				try {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (native_tenderTypes);
-					var __rsval = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.Builder> (JNIEnv.CallObjectMethod  (Handle, id_restrictTendersTo_Ljava_util_Collection_, __args), JniHandleOwnership.TransferLocalRef);
-					return __rsval;
+					var __ret = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.Builder> (JNIEnv.CallObjectMethod  (Handle, id_restrictTendersTo_Ljava_util_Collection_, __args), JniHandleOwnership.TransferLocalRef);
+					return __ret;
 				} finally {
 					JNIEnv.DeleteLocalRef (native_tenderTypes);
 				}
@@ -858,8 +858,8 @@ namespace Com.Squareup.Sdk.Pos
 					// property names such as "NoNetwork". A name that matches no constant, or
 					// null, makes Java's valueOf throw, and that exception reaches the caller from
 					// this call.
-					var __rsval = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.ErrorCode> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
-					return __rsval;
+					var __ret = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.ErrorCode> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+					return __ret;
 				} finally {
 					JNIEnv.DeleteLocalRef (native_name);
 				}
@@ -1113,8 +1113,8 @@ namespace Com.Squareup.Sdk.Pos
 					// As with ErrorCode, the name must be the Java constant name, such as
 					// "CARD_ON_FILE", not "CardOnFile". An unknown name or null makes Java's
 					// valueOf throw.
-					var __rsval = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.TenderType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
-					return __rsval;
+					var __ret = global::Java.Lang.Object.GetObject<global::Com.Squareup.Sdk.Pos.ChargeRequest.TenderType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+					return __ret;
 				} finally {
 					JNIEnv.DeleteLocalRef (native_name);
 				}
