@@ -47,17 +47,12 @@ namespace BridaVan.ValsaNex.Client.Droid
             LoadApplication(new App());
 
             Theme theme = new Theme();
-            var statusR = theme.StatusBarRBG.Alpha;
-            var statusG = theme.StatusBarRBG.Red;
-            var statusB = theme.StatusBarRBG.Green;
-            var statusA = theme.StatusBarRBG.Blue;
-            this.Window.SetStatusBarColor(Android.Graphics.Color.Argb(statusR, statusG, statusB, statusA));
+            this.Window.SetStatusBarColor(Android.Graphics.Color.Argb(theme.StatusBarRBG.Alpha, theme.StatusBarRBG.Red, theme.StatusBarRBG.Green, theme.StatusBarRBG.Blue));
 
             // Sends every Xamarin.Auth platform login through this app's own presenter.
             Xamarin.Auth.Presenters.OAuthLoginPresenter.PlatformLogin = (Authenticator authenticator) =>
             {
-                var oauthLogin = new Login.OAuthLoginPresenter();
-                oauthLogin.Login(authenticator);
+                new Login.OAuthLoginPresenter().Login(authenticator);
             };
         }
         protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
