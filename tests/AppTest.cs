@@ -28,7 +28,7 @@ namespace ValsaNex.Tests
         protected readonly RunningServer Server = StandInServer.Start();
         protected Host Host;
 
-        /// <summary>The status bar's colours as the host stand-in reports them: Theme.StatusBarRBG and DarkStatusBarRBG.</summary>
+        /// <summary>The status bar's colours as the host stand-in reports them: Theme.StatusBarRGB and DarkStatusBarRGB.</summary>
         protected const string NormalStatusBar = "255,136,14,79";
         protected const string DarkStatusBar = "255,33,13,24";
 

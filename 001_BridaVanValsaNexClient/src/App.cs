@@ -51,7 +51,7 @@ namespace BridaVan.ValsaNex.Client
             {
                 if (squareTransactionResponse.status != "ok")
                 {
-                    _navigationPage.DisplayAlert(Settings.AppName, squareTransactionResponse.GetErrorDisplayErrorMessage(), "Ok");
+                    _navigationPage.DisplayAlert(Settings.AppName, squareTransactionResponse.GetDisplayErrorMessage(), "Ok");
                 }
                 else
                 {
@@ -71,7 +71,7 @@ namespace BridaVan.ValsaNex.Client
         {
             if (Device.RuntimePlatform == Device.Android)
             {
-                DependencyService.Get<IStatusBarChanger>().ChangeColor(Theme.Instance.StatusBarRBG);
+                DependencyService.Get<IStatusBarChanger>().ChangeColor(Theme.Instance.StatusBarRGB);
             }
         }
 
@@ -79,7 +79,7 @@ namespace BridaVan.ValsaNex.Client
         {
             if (Device.RuntimePlatform == Device.Android)
             {
-                DependencyService.Get<IStatusBarChanger>().ChangeColor(Theme.Instance.DarkStatusBarRBG);
+                DependencyService.Get<IStatusBarChanger>().ChangeColor(Theme.Instance.DarkStatusBarRGB);
             }
         }
     }

@@ -47,7 +47,7 @@ namespace BridaVan.ValsaNex.Client
         /// </summary>
         public static PhoneNumber CreateByRegion()
         {
-            if (RegionInfo.CurrentRegion.Name == Settings.Austrelia_Country_Code)
+            if (RegionInfo.CurrentRegion.Name == Settings.Australia_Country_Code)
             {
                 return new Australia_PhoneNumber();
             }

@@ -147,7 +147,7 @@ namespace BridaVan.ValsaNex.Client
         /// </summary>
         public static string USA_Country_Code = "US";
         public static string Canada_Country_Code = "CA";
-        public static string Austrelia_Country_Code = "AU";
+        public static string Australia_Country_Code = "AU";
         public static string UK_Country_Code = "GB";
         public static int MinimumNumberOfRecordsReturned = 25;
         /// <summary>
@@ -164,7 +164,7 @@ namespace BridaVan.ValsaNex.Client
             
         }
 
-        public static string FacebookredirectUrl
+        public static string FacebookRedirectUrl
         {
             get
             {
@@ -234,6 +234,6 @@ namespace BridaVan.ValsaNex.Client
         /// <summary>
         /// Ends with a slash, so a blob name can be appended directly.
         /// </summary>
-        public static string AzureBlogImageBaseUrl { get; set; } = "https://storage.stylistbook.example/live/";
+        public static string AzureBlobImageBaseUrl { get; set; } = "https://storage.stylistbook.example/live/";
     }
 }

@@ -4,8 +4,8 @@ namespace BridaVan.ValsaNex.Client
 {
     /// <summary>
     /// Theme colours as #RRGGBB strings. The RGBColor properties below repeat some of them as
-    /// numbers and must be kept in step: StatusBarRBG 136,14,79 is ColorTwo #880E4F,
-    /// DarkStatusBarRBG 33,13,24 is ColorSix #210D18, and ColorOneRGB 30,136,229 is ColorOne
+    /// numbers and must be kept in step: StatusBarRGB 136,14,79 is ColorTwo #880E4F,
+    /// DarkStatusBarRGB 33,13,24 is ColorSix #210D18, and ColorOneRGB 30,136,229 is ColorOne
     /// #1E88E5. ColorOne to ColorSeven are not virtual; only White, Black and the RGB values can be
     /// overridden.
     /// </summary>
@@ -90,7 +90,7 @@ namespace BridaVan.ValsaNex.Client
         /// <summary>
         /// Alpha 255 is fully opaque. The RGB part equals ColorTwo.
         /// </summary>
-        public virtual RGBColor StatusBarRBG
+        public virtual RGBColor StatusBarRGB
         {
             get
             {
@@ -101,7 +101,7 @@ namespace BridaVan.ValsaNex.Client
         /// <summary>
         /// The RGB part equals ColorSix.
         /// </summary>
-        public virtual RGBColor DarkStatusBarRBG
+        public virtual RGBColor DarkStatusBarRGB
         {
             get
             {

@@ -62,7 +62,7 @@ namespace AndroidHost
                 PointOfSale.ServerUrl = serverUrl;
                 // Azurite, the blob storage emulator, with its development account.
                 Settings.AzureStorageConnectionString = "UseDevelopmentStorage=true";
-                Settings.AzureBlogImageBaseUrl = "http://127.0.0.1:10000/devstoreaccount1/" + Settings.AzureStorageContainerName + "/";
+                Settings.AzureBlobImageBaseUrl = "http://127.0.0.1:10000/devstoreaccount1/" + Settings.AzureStorageContainerName + "/";
             }
             Xamarin.Auth.Presenters.OAuthLoginPresenter.PlatformLogin = SignIn.Login;
             Environment.SetEnvironmentVariable("HOME", dataFolder);

@@ -44,16 +44,16 @@ namespace BridaVan.ValsaNex.Client.Authentication
         private User GetUser()
         {
             var user = new User();
-            var credentails = GetCredentials();
-            if (credentails != null)
+            var credentials = GetCredentials();
+            if (credentials != null)
             {
-                user = _repository.Get(credentails);
+                user = _repository.Get(credentials);
                 // A stored sign-in with no matching repository record still yields a fresh User
                 // carrying those credentials.
                 if (user == null)
                     user = new User();
             }
-            user.Credentials = credentails;
+            user.Credentials = credentials;
             return user;
         }
 
@@ -131,8 +131,7 @@ namespace BridaVan.ValsaNex.Client.Authentication
                 "MERCHANT_PROFILE_READ PAYMENTS_READ PAYMENTS_WRITE CUSTOMERS_READ CUSTOMERS_WRITE SETTLEMENTS_READ", 
                 new Uri("https://connect.squareup.com/oauth2/authorize"), new Uri(Settings.SquareRedirectUrl));
             authenticator.Completed += SquareAuthOnCompleted;
-            var presenter = new OAuthLoginPresenter();
-            presenter.Login(authenticator);
+            new OAuthLoginPresenter().Login(authenticator);
         }
 
         /// <summary>
@@ -159,10 +158,9 @@ namespace BridaVan.ValsaNex.Client.Authentication
         public void ShowFacebookLoginPresenter()
         {
             var authenticator = new OAuth2Authenticator(Settings.FacebookAuthServiceId, 
-                "public_profile", new Uri("https://m.facebook.com/dialog/oauth/"), new Uri(Settings.FacebookredirectUrl));
+                "public_profile", new Uri("https://m.facebook.com/dialog/oauth/"), new Uri(Settings.FacebookRedirectUrl));
             authenticator.Completed += FacebookAuthOnCompleted;
-            var presenter = new OAuthLoginPresenter();
-            presenter.Login(authenticator);
+            new OAuthLoginPresenter().Login(authenticator);
         }
 
         /// <summary>
@@ -200,8 +198,7 @@ namespace BridaVan.ValsaNex.Client.Authentication
                 new Uri(Settings.LinkedInRedirectUrl), 
                 new Uri("https://www.linkedin.com/oauth/v2/accessToken"));
             authenticator.Completed += LinkedInAuthOnCompleted;
-            var presenter = new OAuthLoginPresenter();
-            presenter.Login(authenticator);
+            new OAuthLoginPresenter().Login(authenticator);
         }
 
         private async void LinkedInAuthOnCompleted(object sender, AuthenticatorCompletedEventArgs e)
@@ -244,8 +241,7 @@ namespace BridaVan.ValsaNex.Client.Authentication
             var authenticator = new OAuth2Authenticator(Settings.InstagramAuthServiceId,
               "public_content", new Uri("https://api.instagram.com/oauth/authorize/"), new Uri(Settings.InstagramRedirectUrl));
             authenticator.Completed += InstagramAuthOnCompleted;
-            var presenter = new OAuthLoginPresenter();
-            presenter.Login(authenticator);
+            new OAuthLoginPresenter().Login(authenticator);
         }
 
         private async void InstagramAuthOnCompleted(object sender, AuthenticatorCompletedEventArgs e)

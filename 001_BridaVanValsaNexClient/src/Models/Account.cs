@@ -33,8 +33,7 @@ namespace BridaVan.ValsaNex.Client.Models
 		#region Helpers
 		internal string GetPhoneNumberDigits()
 		{
-			PhoneNumber phoneNumber = new PhoneNumber();
-			return phoneNumber.GetRawDigits(Phone);
+			return new PhoneNumber().GetRawDigits(Phone);
 		}
 		#endregion
 	}

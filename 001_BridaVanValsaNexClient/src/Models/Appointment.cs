@@ -47,18 +47,18 @@ namespace BridaVan.ValsaNex.Client.Models
 
         public ScheduleAppointment ToSchedulerAppointment()
         {
-            ScheduleAppointment appointment = new ScheduleAppointment();
+            ScheduleAppointment scheduleAppointment = new ScheduleAppointment();
             // The scheduler item carries the appointment GUID in Notes. GetAppointmentGUID and
             // Find depend on this to map items back.
-            appointment.Notes = GUID.ToString();
-            appointment.StartTime = StartDate;
-            appointment.EndTime = EndDate;
+            scheduleAppointment.Notes = GUID.ToString();
+            scheduleAppointment.StartTime = StartDate;
+            scheduleAppointment.EndTime = EndDate;
 
             // With None, the scheduler's default color is left in place.
             if(Color != AppointmentColor.None)
-                appointment.Color = Xamarin.Forms.Color.FromHex(Color.ToHexValue());
+                scheduleAppointment.Color = Xamarin.Forms.Color.FromHex(Color.ToHexValue());
 
-            return appointment;
+            return scheduleAppointment;
         }
 
         public void SetCustomer(Customer customer)

@@ -79,7 +79,7 @@ namespace BridaVan.ValsaNex.Client.Models
 			{
 				// Modified is added as a query value, in ticks, so that a changed image gets a new URL
 				// even within the same second.
-				return Settings.AzureBlogImageBaseUrl + GUID + "?m=" + Modified.Ticks;
+				return Settings.AzureBlobImageBaseUrl + GUID + "?m=" + Modified.Ticks;
 			}
 			else
 			{
@@ -90,8 +90,7 @@ namespace BridaVan.ValsaNex.Client.Models
 		#region Helpers
 		internal string GetPhoneNumberDigits()
 		{
-			PhoneNumber phoneNumber = new PhoneNumber();
-			return phoneNumber.GetRawDigits(Phone);
+			return new PhoneNumber().GetRawDigits(Phone);
 		}
 		#endregion
 	}

@@ -46,9 +46,9 @@ namespace BridaVan.ValsaNex.Client.Server
 			if (!result.IsSuccessStatusCode)
 				throw new ServerException ("IsSuccesStatusCode == false");
 
-			var accountsStr = result.Content.ReadAsStringAsync ().Result;
+			var responseStr = result.Content.ReadAsStringAsync ().Result;
 			// Only the error part of the reply is read; no account comes back.
-			var response = JsonConvert.DeserializeObject<Response> (accountsStr);
+			var response = JsonConvert.DeserializeObject<Response> (responseStr);
 
 			if (response == null)
 				throw new ServerException ("response is null");

@@ -53,8 +53,8 @@ namespace BridaVan.ValsaNex.Client.Server
 			if (!result.IsSuccessStatusCode)
 				throw new ServerException ("IsSuccesStatusCode == false");
 
-			var customersStr = result.Content.ReadAsStringAsync ().Result;
-			var response = JsonConvert.DeserializeObject<SubmitCustomerResponse> (customersStr);
+			var customerStr = result.Content.ReadAsStringAsync ().Result;
+			var response = JsonConvert.DeserializeObject<SubmitCustomerResponse> (customerStr);
 
 			if (response == null)
 				throw new ServerException ("response is null");
@@ -74,8 +74,8 @@ namespace BridaVan.ValsaNex.Client.Server
 			if (!result.IsSuccessStatusCode)
 				throw new ServerException ("IsSuccesStatusCode == false");
 
-			var customersStr = result.Content.ReadAsStringAsync ().Result;
-			var response = JsonConvert.DeserializeObject<BridaVan.ValsaNex.Client.Server.Responses.Response> (customersStr);
+			var responseStr = result.Content.ReadAsStringAsync ().Result;
+			var response = JsonConvert.DeserializeObject<BridaVan.ValsaNex.Client.Server.Responses.Response> (responseStr);
 
 			if (response == null)
 				throw new ServerException ("response is null");

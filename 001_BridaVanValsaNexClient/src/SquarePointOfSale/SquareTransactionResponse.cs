@@ -16,7 +16,7 @@ namespace BridaVan.ValsaNex.Client.SquarePointOfSale
         /// "payment_canceled" matches only in lower case. Null, empty or unknown codes get the
         /// generic unexpected-error message.
         /// </summary>
-        public string GetErrorDisplayErrorMessage()
+        public string GetDisplayErrorMessage()
         {
             if (error_code == "CUSTOMER_MANAGEMENT_NOT_SUPPORTED")
             {

@@ -76,7 +76,7 @@ namespace BridaVan.ValsaNex.Client.ViewModels
             else
             {
                 RefundableShowCreditCardIcon = true;
-                RefundableCardDetails = tender.GetCardBrandAbbreviasion() + " " + tender.card_last_4;
+                RefundableCardDetails = tender.GetCardBrandAbbreviation() + " " + tender.card_last_4;
             }
 
             // Same calculation as the refundable cell: the tender total minus all listed refunds.

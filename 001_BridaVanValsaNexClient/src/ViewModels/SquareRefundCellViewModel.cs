@@ -69,7 +69,7 @@ namespace BridaVan.ValsaNex.Client.ViewModels
             {
                 ShowCreditCardIcon = true;
                 CardLastFour = squareTender.card_last_4;
-                CardBrand = squareTender.GetCardBrandAbbreviasion();
+                CardBrand = squareTender.GetCardBrandAbbreviation();
             }
         }
     }

@@ -39,7 +39,7 @@ namespace BridaVan.ValsaNex.Client.ViewModels
             else
             {
                 ShowCreditCardIcon = true;
-                CardDetails = _tender.GetCardBrandAbbreviasion() + " " + _tender.card_last_4;
+                CardDetails = _tender.GetCardBrandAbbreviation() + " " + _tender.card_last_4;
             }
 
             // The refundable amount is the tender total minus every listed refund. For example,

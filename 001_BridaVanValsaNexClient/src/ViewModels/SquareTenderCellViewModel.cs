@@ -58,7 +58,7 @@ namespace BridaVan.ValsaNex.Client.ViewModels
                 NegatText = "Processing Fee";
 
                 // Brand and last four are set only on this branch, so they stay null for cash.
-                CardBrand = _tender.GetCardBrandAbbreviasion();
+                CardBrand = _tender.GetCardBrandAbbreviation();
                 CardLastFour = tender.card_last_4;
 
                 // The status is added in brackets, using the enum name, only when it is neither

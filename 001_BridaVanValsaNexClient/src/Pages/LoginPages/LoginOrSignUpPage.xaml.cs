@@ -57,7 +57,7 @@ namespace BridaVan.ValsaNex.Client.Pages.LoginPages
             if (Device.RuntimePlatform == "Android")
             {
                 DependencyService.Get<IStatusBarChanger>()
-                    .ChangeColor(Theme.DarkStatusBarRBG);
+                    .ChangeColor(Theme.DarkStatusBarRGB);
             }
         }
 

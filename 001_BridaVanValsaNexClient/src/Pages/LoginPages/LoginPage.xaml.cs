@@ -106,7 +106,7 @@ namespace BridaVan.ValsaNex.Client.Pages.LoginPages
             if (Device.RuntimePlatform == Device.Android)
             {
                 // The status bar colour is changed on Android only, through a platform service.
-                DependencyService.Get<IStatusBarChanger>().ChangeColor(Theme.DarkStatusBarRBG);
+                DependencyService.Get<IStatusBarChanger>().ChangeColor(Theme.DarkStatusBarRGB);
             }
         }
 

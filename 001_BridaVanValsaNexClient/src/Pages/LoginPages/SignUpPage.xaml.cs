@@ -71,7 +71,7 @@ namespace BridaVan.ValsaNex.Client.Pages.LoginPages
             // Status bar colour is changed only on Android, through a platform IStatusBarChanger
             // service.
             if (Device.RuntimePlatform == Device.Android)
-                DependencyService.Get<IStatusBarChanger>().ChangeColor(Theme.DarkStatusBarRBG);
+                DependencyService.Get<IStatusBarChanger>().ChangeColor(Theme.DarkStatusBarRGB);
         }
         void LinkedInLoginButton_Tapped(object sender, EventArgs e)
         {

@@ -76,7 +76,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
                     // Restores the normal status bar colour that Show darkened, on Android only.
                     if (Device.RuntimePlatform == Device.Android)
                     {
-                        DependencyService.Get<IStatusBarChanger>().ChangeColor(Theme.Instance.StatusBarRBG);
+                        DependencyService.Get<IStatusBarChanger>().ChangeColor(Theme.Instance.StatusBarRGB);
                     }
 
                     // Hidden only after the 250 ms fade finishes. Setting IsVisible false first
@@ -92,7 +92,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
                 {
                     if (Device.RuntimePlatform == Device.Android)
                     {
-                        DependencyService.Get<IStatusBarChanger>().ChangeColor(Theme.Instance.StatusBarRBG);
+                        DependencyService.Get<IStatusBarChanger>().ChangeColor(Theme.Instance.StatusBarRGB);
                     }
 
                     // Only this confirm handler copies the pickers into the stored range. A
@@ -123,7 +123,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
             {
                 if (Device.RuntimePlatform == Device.Android)
                 {
-                    DependencyService.Get<IStatusBarChanger>().ChangeColor(Theme.Instance.DarkStatusBarRBG);
+                    DependencyService.Get<IStatusBarChanger>().ChangeColor(Theme.Instance.DarkStatusBarRGB);
                 }
 
                 FromDatePicker.Date = _selectedFromDate;

@@ -11,7 +11,7 @@ namespace BridaVan.ValsaNex.Client.Droid
 {
     /// <summary>
     /// Uploads customer photos to Azure Blob storage: container Settings.AzureStorageContainerName,
-    /// blob named by the customer's GUID, read back through Settings.AzureBlogImageBaseUrl.
+    /// blob named by the customer's GUID, read back through Settings.AzureBlobImageBaseUrl.
     /// Plain .NET, no Android API. Holds no state: DependencyService may hand out one shared
     /// instance, and the settings are read on every call.
     /// </summary>

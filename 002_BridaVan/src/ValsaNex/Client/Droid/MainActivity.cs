@@ -47,7 +47,7 @@ namespace BridaVan.ValsaNex.Client.Droid
             LoadApplication(new App());
 
             Theme theme = new Theme();
-            this.Window.SetStatusBarColor(Android.Graphics.Color.Argb(theme.StatusBarRBG.Alpha, theme.StatusBarRBG.Red, theme.StatusBarRBG.Green, theme.StatusBarRBG.Blue));
+            this.Window.SetStatusBarColor(Android.Graphics.Color.Argb(theme.StatusBarRGB.Alpha, theme.StatusBarRGB.Red, theme.StatusBarRGB.Green, theme.StatusBarRGB.Blue));
 
             // Sends every Xamarin.Auth platform login through this app's own presenter.
             Xamarin.Auth.Presenters.OAuthLoginPresenter.PlatformLogin = (Authenticator authenticator) =>

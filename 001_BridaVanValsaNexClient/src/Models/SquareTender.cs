@@ -67,13 +67,13 @@ namespace BridaVan.ValsaNex.Client.Models
         /// Gives a short display label for the card brand; any brand not matched below falls back
         /// to its enum name.
         /// </summary>
-        internal string GetCardBrandAbbreviasion()
+        internal string GetCardBrandAbbreviation()
         {
 	        if (card_brand == CardBrand.AmericanExpress)
 	        {
 		        return "American Exp";
 	        }
-	        if (card_brand == CardBrand.DiscoverDiners || card_brand == CardBrand.DiscoverDiners)
+	        if (card_brand == CardBrand.Discover || card_brand == CardBrand.DiscoverDiners)
 	        {
 		        return "Discover";
 	        }
