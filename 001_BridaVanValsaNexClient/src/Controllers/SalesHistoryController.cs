@@ -38,9 +38,9 @@ namespace BridaVan.ValsaNex.Client.Controllers
         {
             var user = GetUser();
             var syncRepository = new SyncRepository();
-            var lastTender = syncRepository.GetLastModifiedDate(user.AccountGUID, LastModifiedDateType.SquareTenders) ?? DateTime.MinValue;
-            var lastRefund = syncRepository.GetLastModifiedDate(user.AccountGUID, LastModifiedDateType.SquareRefunds) ?? DateTime.MinValue;
-            var transactions = new SquareServer(user.Credentials).GetTransactions(lastTender, lastRefund);
+            var lastTenderModifiedDate = syncRepository.GetLastModifiedDate(user.AccountGUID, LastModifiedDateType.SquareTenders) ?? DateTime.MinValue;
+            var lastRefundModifiedDate = syncRepository.GetLastModifiedDate(user.AccountGUID, LastModifiedDateType.SquareRefunds) ?? DateTime.MinValue;
+            var transactions = new SquareServer(user.Credentials).GetTransactions(lastTenderModifiedDate, lastRefundModifiedDate);
             foreach (var tender in transactions.Tenders)
             {
                 syncRepository.Save(tender);

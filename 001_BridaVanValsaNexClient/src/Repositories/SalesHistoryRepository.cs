@@ -17,8 +17,7 @@ namespace BridaVan.ValsaNex.Client.Repositories {
             DateTime fromDate = new DateTime(startDate.Year, startDate.Month, startDate.Day);
             DateTime toDate = endDate.AddDays(1);
             toDate = new DateTime(toDate.Year, toDate.Month, toDate.Day);
-            Task<List<SquareTender>> query = DB.Table<SquareTender>().Where(x => x.display_date >= fromDate && x.display_date < toDate).ToListAsync();
-            return query.Result;
+            return DB.Table<SquareTender>().Where(x => x.display_date >= fromDate && x.display_date < toDate).ToListAsync().Result;
         }
 
         /// <summary>
@@ -32,8 +31,7 @@ namespace BridaVan.ValsaNex.Client.Repositories {
             DateTime fromDate = new DateTime(startDate.Year, startDate.Month, startDate.Day);
             DateTime toDate = endDate.AddDays(1);
             toDate = new DateTime(toDate.Year, toDate.Month, toDate.Day);
-            Task<List<SquareTender>> query = DB.Table<SquareTender>().Where(x => x.customer_id == customer.SquareId && x.display_date >= fromDate && x.display_date < toDate).ToListAsync();
-            return query.Result;
+            return DB.Table<SquareTender>().Where(x => x.customer_id == customer.SquareId && x.display_date >= fromDate && x.display_date < toDate).ToListAsync().Result;
         }
 
         /// <summary>
@@ -43,8 +41,7 @@ namespace BridaVan.ValsaNex.Client.Repositories {
             DateTime fromDate = new DateTime(startDate.Year, startDate.Month, startDate.Day);
             DateTime toDate = endDate.AddDays(1);
             toDate = new DateTime(toDate.Year, toDate.Month, toDate.Day);
-            Task<List<SquareRefund>> query = DB.Table<SquareRefund>().Where(x => x.display_date >= fromDate && x.display_date < toDate).ToListAsync();
-            return query.Result;
+            return DB.Table<SquareRefund>().Where(x => x.display_date >= fromDate && x.display_date < toDate).ToListAsync().Result;
         }
 
         /// <summary>
@@ -52,9 +49,7 @@ namespace BridaVan.ValsaNex.Client.Repositories {
         /// list means no refunds.
         /// </summary>
         public List<SquareRefund> GetRefundsFor(SquareTender tender) {
-            Task<List<SquareRefund>> query = DB.Table<SquareRefund>().Where(x => x.tender_id == tender.SquareId).ToListAsync();
-            List<SquareRefund> refunds = query.Result;
-            return refunds;
+            return DB.Table<SquareRefund>().Where(x => x.tender_id == tender.SquareId).ToListAsync().Result;
         }
 
         public Customer GetCustomer(SquareTender tender) {
@@ -62,8 +57,7 @@ namespace BridaVan.ValsaNex.Client.Repositories {
             if(string.IsNullOrWhiteSpace(tender.customer_id)) {
                 return null;
             }
-            Task<Customer> query = DB.Table<Customer>().Where(x => x.SquareId == tender.customer_id).FirstOrDefaultAsync();
-            Customer customer = query.Result;
+            Customer customer = DB.Table<Customer>().Where(x => x.SquareId == tender.customer_id).FirstOrDefaultAsync().Result;
             if(customer == null) {
                 return null;
             }
@@ -75,13 +69,11 @@ namespace BridaVan.ValsaNex.Client.Repositories {
         /// returns null when that tender is not stored locally.
         /// </summary>
         public Customer GetCustomer(SquareRefund refund) {
-            Task<SquareTender> query = DB.Table<SquareTender>().Where(x => x.SquareId == refund.tender_id).FirstOrDefaultAsync();
-            SquareTender tender = query.Result;
+            SquareTender tender = DB.Table<SquareTender>().Where(x => x.SquareId == refund.tender_id).FirstOrDefaultAsync().Result;
             if(tender == null) {
                 return null;
             }
-            Customer customer = GetCustomer(tender);
-            return customer;
+            return GetCustomer(tender);
         }
     }
 }

@@ -10,8 +10,7 @@ namespace BridaVan.ValsaNex.Client.Repositories
 	{
 		public Customer GetCustomer(Guid customerGUID)
 		{
-			var customer = DB.Table<Customer>().Where(x => x.GUID == customerGUID).FirstOrDefaultAsync().Result;
-			return customer;
+			return DB.Table<Customer>().Where(x => x.GUID == customerGUID).FirstOrDefaultAsync().Result;
 		}
 
 		/// <summary>

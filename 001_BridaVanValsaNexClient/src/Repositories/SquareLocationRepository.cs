@@ -15,8 +15,7 @@ namespace BridaVan.ValsaNex.Client.Repositories
 		/// </summary>
 		public List<SquareLocation> GetAll(string merchant_id)
 		{
-			var results = DB.Table<SquareLocation>().Where(x => x.merchant_id == merchant_id).ToListAsync().Result;
-			return results;
+			return DB.Table<SquareLocation>().Where(x => x.merchant_id == merchant_id).ToListAsync().Result;
 		}
 
 		public void Save(SquareLocation location)

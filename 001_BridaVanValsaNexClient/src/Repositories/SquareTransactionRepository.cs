@@ -38,7 +38,7 @@ namespace BridaVan.ValsaNex.Client.Repositories
 		{
 			if (transaction.Type == Enums.TransactionType.Refund)
 			{
-				return GetRufundsByRefundId(transaction.Id);
+				return GetRefundsByRefundId(transaction.Id);
 			}
 
 			if (transaction.Type == Enums.TransactionType.Payment)
@@ -64,8 +64,7 @@ namespace BridaVan.ValsaNex.Client.Repositories
 		public List<SquareRefund> GetRefundsFor(SquareTender tender)
 		{
 			// An empty list means no refunds are stored for this tender.
-			List<SquareRefund> squareRefunds = DB.Table<SquareRefund>().Where(x => x.tender_id == tender.SquareId).ToListAsync().Result;
-			return squareRefunds;
+			return DB.Table<SquareRefund>().Where(x => x.tender_id == tender.SquareId).ToListAsync().Result;
 		}
 
 		public Customer GetCustomer(SquareTender squareTender)
@@ -76,8 +75,7 @@ namespace BridaVan.ValsaNex.Client.Repositories
 				return null;
 			}
 
-			Customer customer = DB.Table<Customer>().Where(x => x.SquareId == squareTender.customer_id).FirstOrDefaultAsync().Result;
-			return customer;
+			return DB.Table<Customer>().Where(x => x.SquareId == squareTender.customer_id).FirstOrDefaultAsync().Result;
 		}
 
 		public SquareLocation GetLocation(Transaction transaction)
@@ -112,14 +110,12 @@ namespace BridaVan.ValsaNex.Client.Repositories
 				return null;
 			}
 
-			SquareLocation squareLocation = DB.Table<SquareLocation>().Where(x => x.SquareId == tender.location_id).FirstOrDefaultAsync().Result;
-			return squareLocation;
+			return DB.Table<SquareLocation>().Where(x => x.SquareId == tender.location_id).FirstOrDefaultAsync().Result;
 		}
 
 		public SquareLocation GetLocation(SquareTender squareTender)
 		{
-			SquareLocation squareLocation = DB.Table<SquareLocation>().Where(x => x.SquareId == squareTender.location_id).FirstOrDefaultAsync().Result;
-			return squareLocation;
+			return DB.Table<SquareLocation>().Where(x => x.SquareId == squareTender.location_id).FirstOrDefaultAsync().Result;
 		}
 		
 		public void Save(List<SquareLocation> locations)
@@ -139,37 +135,34 @@ namespace BridaVan.ValsaNex.Client.Repositories
 		/// Finds the refund, then returns every refund with the same transaction_id, including the
 		/// one looked up.
 		/// </summary>
-		List<SquareRefund> GetRufundsByRefundId(string refund_id)
+		List<SquareRefund> GetRefundsByRefundId(string refund_id)
 		{
-			SquareRefund transaction = DB.Table<SquareRefund>().Where(x => x.SquareId == refund_id).FirstOrDefaultAsync().Result;
+			SquareRefund refund = DB.Table<SquareRefund>().Where(x => x.SquareId == refund_id).FirstOrDefaultAsync().Result;
 
-			if (transaction == null)
+			if (refund == null)
 				throw new ModalException("Transaction not found. The transaction may not have synced yet");
 
-			var results = DB.Table<SquareRefund>().Where(x => x.transaction_id == transaction.transaction_id).ToListAsync().Result;
-			return results;
+			return DB.Table<SquareRefund>().Where(x => x.transaction_id == refund.transaction_id).ToListAsync().Result;
 		}
 
 		List<SquareRefund> GetRefundsByTenderId(string tender_id)
 		{
-			SquareTender transaction = DB.Table<SquareTender>().Where(x => x.SquareId == tender_id).FirstOrDefaultAsync().Result;
+			SquareTender tender = DB.Table<SquareTender>().Where(x => x.SquareId == tender_id).FirstOrDefaultAsync().Result;
 
-			if (transaction == null)
+			if (tender == null)
 				throw new ModalException("Transaction not found. The transaction may not have synced yet");
 
-			var results = DB.Table<SquareRefund>().Where(x => x.transaction_id == transaction.transaction_id).ToListAsync().Result;
-			return results;
+			return DB.Table<SquareRefund>().Where(x => x.transaction_id == tender.transaction_id).ToListAsync().Result;
 		}
 
 		List<SquareTender> GetTendersByRefundId(string refund_id)
 		{
-			SquareRefund transaction = DB.Table<SquareRefund>().Where(x => x.SquareId == refund_id).FirstOrDefaultAsync().Result;
+			SquareRefund refund = DB.Table<SquareRefund>().Where(x => x.SquareId == refund_id).FirstOrDefaultAsync().Result;
 
-			if (transaction == null)
+			if (refund == null)
 				throw new ModalException("Transaction not found. The transaction may not have synced yet");
 
-			var results = DB.Table<SquareTender>().Where(x => x.transaction_id == transaction.transaction_id).ToListAsync().Result;
-			return results;
+			return DB.Table<SquareTender>().Where(x => x.transaction_id == refund.transaction_id).ToListAsync().Result;
 		}
 
 		/// <summary>
@@ -177,13 +170,12 @@ namespace BridaVan.ValsaNex.Client.Repositories
 		/// </summary>
 		List<SquareTender> GetTendersByTenderId(string tender_id)
 		{
-			SquareTender transaction = DB.Table<SquareTender>().Where(x => x.SquareId == tender_id).FirstOrDefaultAsync().Result;
+			SquareTender tender = DB.Table<SquareTender>().Where(x => x.SquareId == tender_id).FirstOrDefaultAsync().Result;
 
-			if (transaction == null)
+			if (tender == null)
 				throw new ModalException("Transaction not found. The transaction may not have synced yet");
 
-			var results = DB.Table<SquareTender>().Where(x => x.transaction_id == transaction.transaction_id).ToListAsync().Result;
-			return results;
+			return DB.Table<SquareTender>().Where(x => x.transaction_id == tender.transaction_id).ToListAsync().Result;
 		}
 	}
 }

@@ -18,8 +18,7 @@ namespace BridaVan.ValsaNex.Client.Repositories {
         /// Replaces any item with the same GUID, as the GUID is the key.
         /// </summary>
         public void Save(PendingSyncItem pendingSyncItem) {
-            Task save = DB.InsertOrReplaceAsync(pendingSyncItem);
-            save.Wait();
+            DB.InsertOrReplaceAsync(pendingSyncItem).Wait();
         }
 
         /// <summary>
@@ -28,14 +27,12 @@ namespace BridaVan.ValsaNex.Client.Repositories {
         public void DeletePendingSyncItem(Guid GUID) {
             var pendingSyncItem = GetPendingSyncItem(GUID);
             if(pendingSyncItem != null) {
-                Task delete = DB.DeleteAsync(pendingSyncItem);
-                delete.Wait();
+                DB.DeleteAsync(pendingSyncItem).Wait();
             }
         }
 
         public void Delete(PendingSyncItem pendingSyncItem) {
-            Task delete = DB.DeleteAsync(pendingSyncItem);
-            delete.Wait();
+            DB.DeleteAsync(pendingSyncItem).Wait();
         }
 
         /// <summary>
@@ -67,7 +64,7 @@ namespace BridaVan.ValsaNex.Client.Repositories {
         /// each type; null means that pair has never been saved.
         /// </summary>
         public DateTime? GetLastModifiedDate(Guid accountGUID, LastModifiedDateType type) {
-            string id = this.GetLastModifiedDateId(type);
+            string id = GetLastModifiedDateId(type);
             LastModifiedDate lastModifiedDate = DB.Table<LastModifiedDate>().Where(x => x.Id == id && x.AccountGUID == accountGUID).FirstOrDefaultAsync().Result;
             if(lastModifiedDate == null) {
                 return null;
@@ -80,12 +77,11 @@ namespace BridaVan.ValsaNex.Client.Repositories {
         /// </summary>
         public void SaveLastModifiedDate(Guid accountGUID, DateTime lastModifiedDate, LastModifiedDateType type) {
             var newLastModifiedDate = new LastModifiedDate {
-                Id = this.GetLastModifiedDateId(type),
+                Id = GetLastModifiedDateId(type),
                 AccountGUID = accountGUID,
                 Modified = lastModifiedDate
             };
-            Task save = DB.InsertOrReplaceAsync(newLastModifiedDate);
-            save.Wait();
+            DB.InsertOrReplaceAsync(newLastModifiedDate).Wait();
         }
 
         /// <summary>
@@ -114,13 +110,11 @@ namespace BridaVan.ValsaNex.Client.Repositories {
 
         #region sync
         public void Save(Customer customer) {
-            Task save = DB.InsertOrReplaceAsync(customer);
-            save.Wait();
+            DB.InsertOrReplaceAsync(customer).Wait();
         }
 
         public void Save(Appointment appointment) {
-            Task save = DB.InsertOrReplaceAsync(appointment);
-            save.Wait();
+            DB.InsertOrReplaceAsync(appointment).Wait();
         }
 
         /// <summary>
@@ -128,23 +122,19 @@ namespace BridaVan.ValsaNex.Client.Repositories {
         /// none matches.
         /// </summary>
         public Customer GetCustomer(Models.PendingSyncItem pendingSyncItem) {
-            Task<Customer> query = DB.Table<Customer>().Where(x => x.GUID == pendingSyncItem.GUID).FirstOrDefaultAsync();
-            return query.Result;
+            return DB.Table<Customer>().Where(x => x.GUID == pendingSyncItem.GUID).FirstOrDefaultAsync().Result;
         }
 
         public Appointment GetAppointment(Models.PendingSyncItem pendingSyncItem) {
-            Task<Appointment> query = DB.Table<Appointment>().Where(x => x.GUID == pendingSyncItem.GUID).FirstOrDefaultAsync();
-            return query.Result;
+            return DB.Table<Appointment>().Where(x => x.GUID == pendingSyncItem.GUID).FirstOrDefaultAsync().Result;
         }
 
         public void Save(SquareTender tender) {
-            Task save = DB.InsertOrReplaceAsync(tender);
-            save.Wait();
+            DB.InsertOrReplaceAsync(tender).Wait();
         }
 
         public void Save(SquareRefund refund) {
-            Task save = DB.InsertOrReplaceAsync(refund);
-            save.Wait();
+            DB.InsertOrReplaceAsync(refund).Wait();
         }
         #endregion sync
     }

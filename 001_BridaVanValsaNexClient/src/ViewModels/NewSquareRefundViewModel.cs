@@ -90,7 +90,7 @@ namespace BridaVan.ValsaNex.Client.ViewModels
             RefundableAmount = tender.amount_currency.ToDisplay(availableAmount);
 
             // The amount field starts out holding only the tender currency's symbol.
-            this.Amount = tender.amount_currency.ToSymbol();
+            Amount = tender.amount_currency.ToSymbol();
         }
 
         #endregion
@@ -105,7 +105,7 @@ namespace BridaVan.ValsaNex.Client.ViewModels
         internal SquareIssueRefund GetIssueRefund()
         {
             int amount = _tender.amount_currency.ToInt(Amount);
-            var issue = new SquareIssueRefund()
+            return new SquareIssueRefund()
             {
                 idempotency_key = _idempotency_key,
                 tender_id = _tender.SquareId,
@@ -115,7 +115,6 @@ namespace BridaVan.ValsaNex.Client.ViewModels
                 currency = _tender.amount_currency,
                 reason = Reason
             };
-            return issue;
         }
 
         internal Customer GetCustomer()
@@ -155,7 +154,7 @@ namespace BridaVan.ValsaNex.Client.ViewModels
             else
             {
                 ShowCustomerImage = true;
-                this.CustomerImageUrl = customer.GetPictureUrl();
+                CustomerImageUrl = customer.GetPictureUrl();
             }
 
             CustomerName = _customer.GetFullName();

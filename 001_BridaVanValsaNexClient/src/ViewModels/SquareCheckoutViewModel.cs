@@ -23,7 +23,7 @@ namespace BridaVan.ValsaNex.Client.ViewModels
         public bool ShowCustomerImage { get; private set; }
         public string CustomerImageUrl { get; private set; }
 
-        public string AppointentDate { get; private set; }
+        public string AppointmentDate { get; private set; }
         public string AppointmentWeekDay { get; private set; }
         public string AppointmentTime { get; private set; }
         public string AppointmentNotes { get; private set; }
@@ -177,7 +177,7 @@ namespace BridaVan.ValsaNex.Client.ViewModels
 
             this.ShowAppointmentButton = true;
 
-            this.AppointentDate = _appointment.GetMonthAndDay();
+            this.AppointmentDate = _appointment.GetMonthAndDay();
             this.AppointmentWeekDay = _appointment.GetWeekDay();
             this.AppointmentTime = _appointment.GetTimeDuration();
             if (string.IsNullOrWhiteSpace(_appointment.Notes))

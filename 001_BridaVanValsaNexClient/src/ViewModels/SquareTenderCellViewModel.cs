@@ -72,7 +72,7 @@ namespace BridaVan.ValsaNex.Client.ViewModels
         }
 
 
-        public SquareTender getSquareTender()
+        public SquareTender GetTender()
         {
             return _tender;
         }

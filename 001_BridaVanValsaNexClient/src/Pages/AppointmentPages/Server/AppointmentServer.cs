@@ -84,8 +84,8 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Server
 				throw new ServerException("IsSuccesStatusCode == false");
 			}
 
-			string GetResponseContent = PutResponse.Content.ReadAsStringAsync().Result;
-			BridaVan.ValsaNex.Client.Server.Responses.Response response = JsonConvert.DeserializeObject<BridaVan.ValsaNex.Client.Server.Responses.Response>(GetResponseContent);
+			string PutResponseContent = PutResponse.Content.ReadAsStringAsync().Result;
+			BridaVan.ValsaNex.Client.Server.Responses.Response response = JsonConvert.DeserializeObject<BridaVan.ValsaNex.Client.Server.Responses.Response>(PutResponseContent);
 			if (response == null)
 			{
 				throw new ServerException("response is null");

@@ -29,7 +29,7 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareTransactionPages.Phone
 				if (_squareTenderCellViewModels.Count == 1)
 				{
 					var squareTender = SquareTenderCellViewModels.First()
-						.getSquareTender();
+						.GetTender();
 
 					await Navigation.PushAsync(
 						new NewSquareRefundPage(squareTender));
@@ -43,7 +43,7 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareTransactionPages.Phone
 					foreach (SquareTenderCellViewModel squareTenderCellViewModel in _squareTenderCellViewModels)
 					{
 						squareTenders.Add(
-							squareTenderCellViewModel.getSquareTender());
+							squareTenderCellViewModel.GetTender());
 					}
 
 					await Navigation.PushAsync(
