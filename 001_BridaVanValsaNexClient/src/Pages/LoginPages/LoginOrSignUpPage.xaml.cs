@@ -54,7 +54,7 @@ namespace BridaVan.ValsaNex.Client.Pages.LoginPages
 
             // Only Android has a status bar service here; Get would find no implementation on
             // other platforms.
-            if (Device.RuntimePlatform == "Android")
+            if (Device.RuntimePlatform == Device.Android)
             {
                 DependencyService.Get<IStatusBarChanger>()
                     .ChangeColor(Theme.DarkStatusBarRGB);
@@ -71,7 +71,7 @@ namespace BridaVan.ValsaNex.Client.Pages.LoginPages
 
             var returnValue = false;
 
-            if (Device.RuntimePlatform == "Android")
+            if (Device.RuntimePlatform == Device.Android)
             {
                 returnValue = true;
                 DependencyService.Get<ICloseAndroidApp>().CloseAndroidApp();

@@ -78,7 +78,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
             };
             CrossConnectivity.Current.ConnectivityChanged += connectivityChanged;
 
-            if (Device.RuntimePlatform == "iOS")
+            if (Device.RuntimePlatform == Device.iOS)
             {
                 this.StatusBarHeight = 20;
                 this.BackButton.IsVisible = true;
@@ -100,7 +100,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
            this.OnDeviceRotated(devideOrientation);
 
             // Android never shows the back button, whatever the caller asks for.
-            if (Device.RuntimePlatform == "Android") showBackButton = false;
+            if (Device.RuntimePlatform == Device.Android) showBackButton = false;
 
             this.BackButton.IsVisible = showBackButton;
 		}

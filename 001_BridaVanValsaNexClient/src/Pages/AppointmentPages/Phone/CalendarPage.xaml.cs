@@ -184,7 +184,7 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
             if (Scheduler.ScheduleView != ScheduleView.MonthView)
             {
                 ScheduleAppointment cellTappedScheduleAppointment = e.Appointment as ScheduleAppointment;
-                await OnAppointment_Selected(cellTappedScheduleAppointment);
+                await OnAppointmentSelected(cellTappedScheduleAppointment);
             }
 
         }
@@ -193,11 +193,11 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
         {
             _selectedDate = args.selectedDate;
             ScheduleAppointment monthInlineTappedScheduleAppointment = args.Appointment as ScheduleAppointment;
-            await OnAppointment_Selected(monthInlineTappedScheduleAppointment);
+            await OnAppointmentSelected(monthInlineTappedScheduleAppointment);
 
         }
 
-        async Task OnAppointment_Selected(ScheduleAppointment scheduleAppointment)
+        async Task OnAppointmentSelected(ScheduleAppointment scheduleAppointment)
         {
             try{
 
@@ -322,8 +322,7 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
                 // within the allowed range.
                 Scheduler.MinDisplayDate = _controller.MinDateRestriction();
                 Scheduler.MaxDisplayDate = _controller.MaxDateRestriction();
-                var appointments = _controller.GetScheduleAppointments();
-                ScheduleAppointments = appointments;
+                ScheduleAppointments = _controller.GetScheduleAppointments();
             }
             catch(UnauthorizedAccessException)
             {
@@ -390,27 +389,27 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
         {
             // The inline list under a month day gets a fresh style each time it loads, built from
             // the theme's hex colours.
-            MonthInlineViewStyle monthViewStyle = new MonthInlineViewStyle();
-            monthViewStyle.BackgroundColor = Color.FromHex(Theme.ColorTwo);
-            monthViewStyle.TextColor = Color.FromHex(Theme.ColorFour);
-            monthViewStyle.TimeTextColor = Color.FromHex(Theme.ColorFive);
-            args.monthInlineViewStyle = monthViewStyle;
+            MonthInlineViewStyle monthInlineViewStyle = new MonthInlineViewStyle();
+            monthInlineViewStyle.BackgroundColor = Color.FromHex(Theme.ColorTwo);
+            monthInlineViewStyle.TextColor = Color.FromHex(Theme.ColorFour);
+            monthInlineViewStyle.TimeTextColor = Color.FromHex(Theme.ColorFive);
+            args.monthInlineViewStyle = monthInlineViewStyle;
         }
         protected override bool OnBackButtonPressed()
         {
             base.OnBackButtonPressed ();
-            bool canPopBack = false;
+            bool handled = false;
 
             // On Android, back on this page closes the app through the platform service and
             // reports the press as handled. On other platforms, returning false leaves the default
             // back behaviour.
             if (Device.RuntimePlatform == Device.Android)
             {
-                canPopBack = true;
+                handled = true;
                 DependencyService.Get<ICloseAndroidApp>().CloseAndroidApp();
             }
 
-            return canPopBack;
+            return handled;
         }
     }
 }

@@ -61,11 +61,11 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
         {
             get
             {
-                return ((ContentPage)this).IsBusy;
+                return base.IsBusy;
             }
             set
             {
-                ((ContentPage)this).IsBusy = value;
+                base.IsBusy = value;
                 this.OnPropertyChanged("IsBusy");
             }
         }
@@ -101,9 +101,9 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
             endTimeTapGestureRecognizer.Tapped += EndTimeButton_Tapped;
             EndTimeButton.GestureRecognizers.Add(endTimeTapGestureRecognizer);
 
-            var serviceTapGestureRecognizer = new TapGestureRecognizer();
-            serviceTapGestureRecognizer.Tapped += CustomerButton_Tapped;
-            CustomerButton.GestureRecognizers.Add(serviceTapGestureRecognizer);
+            var customerTapGestureRecognizer = new TapGestureRecognizer();
+            customerTapGestureRecognizer.Tapped += CustomerButton_Tapped;
+            CustomerButton.GestureRecognizers.Add(customerTapGestureRecognizer);
 
             var colorRedGestureRecognizer = new TapGestureRecognizer();
             colorRedGestureRecognizer.Tapped += RedColorButton_Tapped;
@@ -181,15 +181,15 @@ namespace BridaVan.ValsaNex.Client.Pages.AppointmentPages.Phone
 
         private async void CustomerButton_Tapped(object sender, EventArgs e)
         {
-            SelectCustomerPage SelectCustomerPage = new SelectCustomerPage();
+            SelectCustomerPage selectCustomerPage = new SelectCustomerPage();
             // Subscribed before the push so a pick on the next page reaches this one; each tap
             // adds a new handler to a new page.
-            SelectCustomerPage.SelectedCustomer += OnSelectedCustomer;
+            selectCustomerPage.SelectedCustomer += OnSelectedCustomer;
 
-            await Navigation.PushAsync(SelectCustomerPage);
+            await Navigation.PushAsync(selectCustomerPage);
         }
 
-        private void OnSelectedCustomer(object o, Customer customer)
+        private void OnSelectedCustomer(object sender, Customer customer)
         {
             Appointment appointment = this.ViewModel.GetAppointment();
             appointment.SetCustomer(customer);

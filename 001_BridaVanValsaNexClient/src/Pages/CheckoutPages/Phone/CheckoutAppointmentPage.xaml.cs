@@ -53,7 +53,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CheckoutPages.Phone
             _appointment = appointment;
             // Runs after _appointment is assigned, so the handlers are wired before OnAppearing
             // can raise any checkout event.
-            SetCheckoutEventArgs();
+            SetCheckoutEvents();
             BindingContext = this;
         }
 
@@ -86,7 +86,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CheckoutPages.Phone
 			NavigationView.Init(Navigation);
         }
 
-        private void SetCheckoutEventArgs()
+        private void SetCheckoutEvents()
         {
 			SquareCheckoutView.OnDisplayAlert += (sender, e) => { DisplayAlert(Settings.AppName, e, "Ok"); }; 
 			SquareCheckoutView.OnUnauthorizedAccess += (sender, e) => { Navigation.PushAsync(new LoginOrSignUpPage(), true); };

@@ -41,7 +41,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CheckoutPages.Phone
 			// Set before the checkout handlers and before OnAppearing, which passes this customer
 			// to the checkout view each time the page shows.
 			_customer = customer;
-			SetCheckoutEventArgs();
+			SetCheckoutEvents();
 
 			BindingContext = this;
 		}
@@ -71,7 +71,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CheckoutPages.Phone
 			NavigationView.Init(Navigation);
 		}
 
-		private void SetCheckoutEventArgs()
+		private void SetCheckoutEvents()
 		{
 			SquareCheckoutView.OnDisplayAlert += (sender, e) =>
 			{

@@ -36,7 +36,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CheckoutPages.Phone
       SetHeaderView();
       // Handlers attach before BindingContext is set, so no view event raised from here on is left
       // unhandled.
-      SetCheckoutEventArgs();
+      SetCheckoutEvents();
       BindingContext = this;
     }
 
@@ -65,7 +65,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CheckoutPages.Phone
       NavigationView.Init(Navigation);
     }
 
-    private void SetCheckoutEventArgs()
+    private void SetCheckoutEvents()
     {
       SquareCheckoutView.OnDisplayAlert += (sender, e) =>
       {
@@ -87,7 +87,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CheckoutPages.Phone
       };
       SquareCheckoutView.OnNavigateTo += (sender, page) =>
       {
-        this.Navigation.PushAsync(page);
+        Navigation.PushAsync(page);
       };
     }
   }

@@ -60,14 +60,14 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 
 		private void AddCustomerView_OnNavigateToPage(object sender, Page page)
 		{
-			var useModalNavigation = false;
+			var displayAnimation = false;
 			// Only Android passes true as PushAsync's second argument; every other platform passes
 			// false.
-			if (Device.RuntimePlatform == "Android")
+			if (Device.RuntimePlatform == Device.Android)
 			{
-				useModalNavigation = true;
+				displayAnimation = true;
 			}
-			Navigation.PushAsync(page, useModalNavigation);
+			Navigation.PushAsync(page, displayAnimation);
 		} 
 	}
 }

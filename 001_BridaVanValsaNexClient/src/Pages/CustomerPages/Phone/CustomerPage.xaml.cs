@@ -156,17 +156,13 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 
 		void SalesHistoryButton_Tapped(object sender, EventArgs e)
 		{
-			Page newPage;
-			newPage = new CustomerSalesHistoryPage(_viewModel.GetCustomer());
-			Navigation.PushAsync(newPage, true);
+			Navigation.PushAsync(new CustomerSalesHistoryPage(_viewModel.GetCustomer()), true);
 			Analytics.TrackEvent("Customer Sales history button clicked");
 		}
 
 		void CheckoutButton_Tapped(object sender, EventArgs e)
 		{
-			Page newPage;
-			newPage = new CheckoutCustomerPage(ViewModel.GetCustomer());
-			Navigation.PushAsync(newPage, true);
+			Navigation.PushAsync(new CheckoutCustomerPage(ViewModel.GetCustomer()), true);
 			Analytics.TrackEvent("Customer, Checkout button clicked");
 		}
 
@@ -222,15 +218,12 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 			// left with Back changes nothing here.
 			var customer = _controller.GetCustomer(ViewModel.CustomerGUID);
 
-			Page newPage;
-			newPage = new EditCustomerPage(customer);
-			await Navigation.PushAsync(newPage, true);
+			await Navigation.PushAsync(new EditCustomerPage(customer), true);
 		}
 
 		void AppointmentsButton_Tapped(object sender, EventArgs e)
 		{
-			Page newPage = new AppointmentsPage(_viewModel.GetCustomer());
-			Navigation.PushAsync(newPage, true);
+			Navigation.PushAsync(new AppointmentsPage(_viewModel.GetCustomer()), true);
 			Analytics.TrackEvent("Customer, appointments button clicked");
 		}
 
@@ -268,12 +261,10 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 				await file.GetStream().CopyToAsync(ms);
 				byte[] imageBytes = ms.ToArray();
 				ms.Dispose();
-				Page newPage;
-				newPage = new ImageCropPage(
+				await Navigation.PushModalAsync(new ImageCropPage(
 					imageBytes,
 					this
-				);
-				await Navigation.PushModalAsync(newPage, true);
+				), true);
 			}
 			catch (ModalException ex)
 			{
@@ -281,9 +272,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 			}
 			catch (UnauthorizedAccessException)
 			{
-				Page newPage;
-				newPage = new LoginOrSignUpPage();
-				await Navigation.PushAsync(newPage, true);
+				await Navigation.PushAsync(new LoginOrSignUpPage(), true);
 			}
 			catch (ServerException)
 			{ }
@@ -493,13 +482,13 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 			    String.IsNullOrWhiteSpace(customer.Phone))
 				return;
 
-			var messenger = CrossMessaging.Current.PhoneDialer;
-			if (!messenger.CanMakePhoneCall)
+			var phoneDialer = CrossMessaging.Current.PhoneDialer;
+			if (!phoneDialer.CanMakePhoneCall)
 				return;
 
 			try
 			{
-				messenger.MakePhoneCall(customer.GetPhoneNumberDigits(), customer.GetFullName());
+				phoneDialer.MakePhoneCall(customer.GetPhoneNumberDigits(), customer.GetFullName());
 			}
 			catch (Exception)
 			{

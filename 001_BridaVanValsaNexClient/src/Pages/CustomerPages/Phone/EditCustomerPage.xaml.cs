@@ -173,9 +173,9 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 
 					Device.BeginInvokeOnMainThread(() => IsBusy = false);
 
-					var message = new MessageDispatch();
+					var dispatch = new MessageDispatch();
 
-					message.OnCustomerUpdated(_customer);
+					dispatch.OnCustomerUpdated(_customer);
 
 					Device.BeginInvokeOnMainThread(() => 
 					{

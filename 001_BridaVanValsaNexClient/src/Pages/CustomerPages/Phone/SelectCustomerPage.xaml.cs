@@ -27,7 +27,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 			HeaderView.HeaderButton_Tapped += NavigationView.ShowNavigationView;
 			HeaderView.HeaderActionButton_Tapped += HeaderView_HeaderActionButton_Tapped;
 			HeaderView.HeaderBackButton_Tapped += (sender, e) => {
-				this.Navigation.PopAsync ();
+				Navigation.PopAsync ();
 			};
 	
 			CustomersView.CustomerSelected += CustomersView_CustomerSelected;

@@ -11,12 +11,12 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
     /// </summary>
     public class PhoneContactsPage : ContentPage
     {
-        private readonly AddCustomerView _addCustomerPage;
+        private readonly AddCustomerView _addCustomerView;
 
-        public PhoneContactsPage(AddCustomerView addCustomerPage)
+        public PhoneContactsPage(AddCustomerView addCustomerView)
         {
             NavigationPage.SetHasNavigationBar(this, false);
-            _addCustomerPage = addCustomerPage;
+            _addCustomerView = addCustomerView;
         }
 
         /// <summary>
@@ -24,9 +24,9 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
         /// </summary>
         public void OnContactSelected(Customer customer, byte[] imageBytes)
         {
-            if(_addCustomerPage != null)
+            if(_addCustomerView != null)
             {
-                _addCustomerPage.OnDeviceContactSelected(customer, imageBytes);
+                _addCustomerView.OnDeviceContactSelected(customer, imageBytes);
             }
             // Popping is sent to the main thread because this callback may come from a background
             // thread.
