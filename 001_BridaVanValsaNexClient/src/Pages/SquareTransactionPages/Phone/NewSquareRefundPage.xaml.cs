@@ -103,7 +103,7 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareTransactionPages.Phone
 
 			// The refund call blocks, so it runs off the UI thread; every outcome below marshals
 			// back to the main thread before touching IsBusy, navigation or alerts.
-			Task.Factory.StartNew (new Action(() => {
+			Task.Factory.StartNew (() => {
 				try {
 					var squareIssueRefund = ViewModel.GetIssueRefund();
 
@@ -111,38 +111,37 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareTransactionPages.Phone
 
 					// The refund is announced only after IssueRefund returns without throwing, so
 					// listeners never hear of a failed refund.
-					var messageDispatch = new MessageDispatch();
-					messageDispatch.OnSquareRefundCreated(squareIssueRefund);
+					new MessageDispatch().OnSquareRefundCreated(squareIssueRefund);
 
-					Device.BeginInvokeOnMainThread(new Action(() => {
+					Device.BeginInvokeOnMainThread(() => {
 						IsBusy = false;
 						Navigation.PopAsync(true);
-					}));
+					});
 				}
 				catch (ModalException ex) {	
-					Device.BeginInvokeOnMainThread(new Action(() => {
+					Device.BeginInvokeOnMainThread(() => {
 						IsBusy = false;
 						DisplayAlert(Settings.AppName, ex.Message, "Ok");
-					}));
+					});
 				}
 				catch (UnauthorizedAccessException) {
-					Device.BeginInvokeOnMainThread(new Action(() =>  {
+					Device.BeginInvokeOnMainThread(() => {
 						IsBusy = false;
 						Navigation.PushAsync(new LoginOrSignUpPage(), true);
-					}));
+					});
 				}
 				catch (Exception) {
-					Device.BeginInvokeOnMainThread(new Action(() => {
+					Device.BeginInvokeOnMainThread(() => {
 						IsBusy = false;
 						DisplayAlert(Settings.AppName, Settings.InternalServerError, "Ok");
-					}));
+					});
 				}
 				finally {
 					// Runs on every outcome, success or any failure, so each submit is tracked
 					// exactly once.
 					Microsoft.Azure.Mobile.Analytics.Analytics.TrackEvent("IssueRefundView SubmitRefundButton_Clicked", null);
 				}
-			}));
+			});
 		}
 	}
 }

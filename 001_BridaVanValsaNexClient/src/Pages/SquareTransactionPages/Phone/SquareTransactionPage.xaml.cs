@@ -156,21 +156,21 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareTransactionPages.Phone
             
             this._transaction = transaction;
             _controller = new global::BridaVan.ValsaNex.Client.Controllers.SquareTransactionController();
-            global::Xamarin.Forms.TapGestureRecognizer __tap_SummaryButton_Tapped_1_tktest = new global::Xamarin.Forms.TapGestureRecognizer();
-            __tap_SummaryButton_Tapped_1_tktest.Tapped += this.SummaryButton_Tapped;
-            ((global::Xamarin.Forms.View)(this.SummaryButton)).GestureRecognizers.Add(__tap_SummaryButton_Tapped_1_tktest);
-            global::Xamarin.Forms.TapGestureRecognizer __tap_PaymentsButton_Tapped_2_tktest = new global::Xamarin.Forms.TapGestureRecognizer();
-            __tap_PaymentsButton_Tapped_2_tktest.Tapped += this.PaymentsButton_Tapped;
-            ((global::Xamarin.Forms.View)(this.PaymentsButton)).GestureRecognizers.Add(__tap_PaymentsButton_Tapped_2_tktest);
-            global::Xamarin.Forms.TapGestureRecognizer __tap_RefundsButton_Tapped_3_tktest = new global::Xamarin.Forms.TapGestureRecognizer();
-            __tap_RefundsButton_Tapped_3_tktest.Tapped += this.RefundsButton_Tapped;
-            ((global::Xamarin.Forms.View)(this.RefundsButton)).GestureRecognizers.Add(__tap_RefundsButton_Tapped_3_tktest);
-            global::Xamarin.Forms.TapGestureRecognizer __tap_CustomerButton_Tapped_4_tktest = new global::Xamarin.Forms.TapGestureRecognizer();
-            __tap_CustomerButton_Tapped_4_tktest.Tapped += this.OnCustomerButtonClicked;
-            ((global::Xamarin.Forms.View)(this.CustomerButton)).GestureRecognizers.Add(__tap_CustomerButton_Tapped_4_tktest);
+            global::Xamarin.Forms.TapGestureRecognizer summaryTap = new global::Xamarin.Forms.TapGestureRecognizer();
+            summaryTap.Tapped += this.SummaryButton_Tapped;
+            this.SummaryButton.GestureRecognizers.Add(summaryTap);
+            global::Xamarin.Forms.TapGestureRecognizer paymentsTap = new global::Xamarin.Forms.TapGestureRecognizer();
+            paymentsTap.Tapped += this.PaymentsButton_Tapped;
+            this.PaymentsButton.GestureRecognizers.Add(paymentsTap);
+            global::Xamarin.Forms.TapGestureRecognizer refundsTap = new global::Xamarin.Forms.TapGestureRecognizer();
+            refundsTap.Tapped += this.RefundsButton_Tapped;
+            this.RefundsButton.GestureRecognizers.Add(refundsTap);
+            global::Xamarin.Forms.TapGestureRecognizer customerTap = new global::Xamarin.Forms.TapGestureRecognizer();
+            customerTap.Tapped += this.OnCustomerButtonClicked;
+            this.CustomerButton.GestureRecognizers.Add(customerTap);
             this.IssueRefundButton.Clicked += this.OnMakeRefundButtonClicked;
-            this.PaymentListView.ItemTemplate = new DataTemplate(LoadTransactionCellTemplate);
-            this.RefundListView.ItemTemplate = new DataTemplate(new TransactionCellTemplate().LoadDataTemplate);
+            this.PaymentListView.ItemTemplate = new DataTemplate(LoadPaymentCellTemplate);
+            this.RefundListView.ItemTemplate = new DataTemplate(new RefundCellTemplate().LoadDataTemplate);
             this.PaymentListView.ItemSelected += ((object sender, global::Xamarin.Forms.SelectedItemChangedEventArgs e) => {
                     PaymentListView.SelectedItem = null;
                 });
@@ -188,7 +188,7 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareTransactionPages.Phone
             global::Xamarin.Forms.Device.BeginInvokeOnMainThread(() => {
                 try {
                     Load();
-                }catch(global::System.Exception E) {
+                }catch(global::System.Exception) {
                 }
             });
         }
@@ -210,7 +210,7 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareTransactionPages.Phone
                     _transaction.Customer = customer;
                     OnPropertyChanged("CustomerPictureUrl");
                     OnPropertyChanged("CustomerName");
-                }catch(global::System.Exception E) {
+                }catch(global::System.Exception) {
                 }
             });
         }
@@ -243,11 +243,11 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareTransactionPages.Phone
                 TotalPayments = global::BridaVan.ValsaNex.Client.Enums.CurrencyExtension.ToDisplay(currency, totalPayments);
                 TotalRefunds = global::BridaVan.ValsaNex.Client.Enums.CurrencyExtension.ToDisplay(currency, totalRefunds);
                 TotalBalance = global::BridaVan.ValsaNex.Client.Enums.CurrencyExtension.ToDisplay(currency, (totalPayments - totalRefunds));
-            }catch(global::BridaVan.ValsaNex.Client.ModalException MException) {
-                DisplayAlert(Settings.AppName, MException.Message, "Ok");
-            }catch(global::System.UnauthorizedAccessException UException) {
+            }catch(global::BridaVan.ValsaNex.Client.ModalException ex) {
+                DisplayAlert(Settings.AppName, ex.Message, "Ok");
+            }catch(global::System.UnauthorizedAccessException) {
                 base.Navigation.PushAsync(new global::BridaVan.ValsaNex.Client.Pages.LoginPages.LoginOrSignUpPage(), true);
-            }catch(global::System.Exception Exc) {
+            }catch(global::System.Exception) {
                 DisplayAlert(Settings.AppName, Settings.UnexpectedError, "Ok");
             }
         }
@@ -265,12 +265,12 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareTransactionPages.Phone
                     else {
                         global::Xamarin.Forms.Device.BeginInvokeOnMainThread(HeaderView.StopSyncingAnimation);
                     }
-                }catch(global::System.UnauthorizedAccessException UE) {
+                }catch(global::System.UnauthorizedAccessException) {
                     global::Xamarin.Forms.Device.BeginInvokeOnMainThread(() => {
                         HeaderView.StopSyncingAnimation();
                         base.Navigation.PushAsync(new global::BridaVan.ValsaNex.Client.Pages.LoginPages.LoginOrSignUpPage(), true);
                     });
-                }catch(global::System.Exception Ex) {
+                }catch(global::System.Exception) {
                     global::Xamarin.Forms.Device.BeginInvokeOnMainThread(HeaderView.StopSyncingAnimation);
                 }
             });
@@ -313,7 +313,7 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareTransactionPages.Phone
             global::Microsoft.Azure.Mobile.Analytics.Analytics.TrackEvent("SalesView RefundsButton_Tapped");
         }
 
-        private sealed partial class TransactionCellTemplate
+        private sealed partial class RefundCellTemplate
         {
             /// <summary>
             /// Builds one row for the transaction list; each call returns a new cell, so rows never

@@ -27,16 +27,16 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
             tapGestureRecognizer.Tapped += SquareLoginButton_Tapped;
             SquareLoginButton.GestureRecognizers.Add(tapGestureRecognizer);
 
-            IsVisible = !IsUserIsLoggedIn();
+            IsVisible = !IsUserLoggedIn();
 
             // The XAML binds Theme.ColorFour and the SVG properties against this view, so without
             // this line those bindings resolve against an inherited context.
-            this.BindingContext = this;
+            BindingContext = this;
         }
 
         void SquareLoginButton_Tapped(object sender, EventArgs e)
         {
-            if (IsUserIsLoggedIn())
+            if (IsUserLoggedIn())
             {
                 // The user may have signed in elsewhere since the last check; the tap just hides
                 // the banner instead of starting a second sign-in.
@@ -52,11 +52,11 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
         {
             // Re-checked on every completion, so a cancelled or failed sign-in leaves the banner
             // visible.
-            IsVisible = !IsUserIsLoggedIn();
+            IsVisible = !IsUserLoggedIn();
             OnSquareLoginCompleted?.Invoke(this, EventArgs.Empty);
         }
 
-        private bool IsUserIsLoggedIn()
+        private bool IsUserLoggedIn()
         {        
             // Signed in without Square credentials still counts as logged out, so the banner stays
             // shown.

@@ -82,7 +82,7 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareTransactionPages.Phone
             HeaderView.HeaderButton_Tapped += NavigationView.ShowNavigationView;
             HeaderView.HeaderBackButton_Tapped += (sender, e) =>
             {
-                var result = this.Navigation.PopAsync(true);
+                Navigation.PopAsync(true);
             };
             _controller = new SquareTransactionController();
             // The page is its own binding context, so the XAML binds to Theme, SVG, FontSize and

@@ -12,7 +12,7 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareTransactionPages.Phone
 		/// context, so the method holds no row data and one call can serve as a template for any
 		/// row.
 		/// </summary>
-		private static object LoadTransactionCellTemplate ()
+		private static object LoadPaymentCellTemplate ()
 		{
 			var cell = new ExtendedViewCell ();
 			// A transparent selected background keeps a tapped row from being highlighted.
