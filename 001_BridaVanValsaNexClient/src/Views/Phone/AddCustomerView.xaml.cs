@@ -23,7 +23,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 
         #region Events
         public event EventHandler<Customer> OnCustomerCreated;
-        public event EventHandler OnUnauthorizedAccessExceptionOccured;
+        public event EventHandler OnUnauthorizedAccessExceptionOccurred;
         public event EventHandler<string> OnDisplayAlert;
         public event EventHandler<Page> OnNavigateToPage;
         #endregion
@@ -79,7 +79,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
                 EmailTextBox.Unfocus();
                 NotesTextBox.Unfocus();
             };
-            DismissKeybaordButton.GestureRecognizers.Add(dismissKeyboardTapGesture);
+            DismissKeyboardButton.GestureRecognizers.Add(dismissKeyboardTapGesture);
 
             var addressBookButtonTappedGesture = new TapGestureRecognizer();
             addressBookButtonTappedGesture.Tapped += AddressBookButton_Tapped;
@@ -186,7 +186,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
                 {
                     Device.BeginInvokeOnMainThread(() =>
                     {
-                        OnUnauthorizedAccessExceptionOccured?.Invoke(this, EventArgs.Empty);
+                        OnUnauthorizedAccessExceptionOccurred?.Invoke(this, EventArgs.Empty);
                     });
                 }
                 catch (ServerException)
@@ -225,8 +225,8 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
             // Clears the previous contact's photo before picking, so it cannot be uploaded with a
             // contact chosen later; OnDeviceContactSelected sets it again.
             _imageData = null;
-            var secondPage = new PhoneContactsPage(this);
-            OnNavigateToPage?.Invoke(this, secondPage);
+            var phoneContactsPage = new PhoneContactsPage(this);
+            OnNavigateToPage?.Invoke(this, phoneContactsPage);
             Microsoft.Azure.Mobile.Analytics.Analytics.TrackEvent("Address book button clicked");
         }
 

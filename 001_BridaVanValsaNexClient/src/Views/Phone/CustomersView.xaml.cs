@@ -42,7 +42,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
             SearchBar.TextChanged += SearchBar_TextChanged;
             CustomerListView.ItemSelected += CustomerListView_ItemSelected;
             MessagingCenter.Subscribe<MessageDispatch, Customer>(this,
-                MessageDispatch.CustomerUpdatedMsgKey, MessageDispatcher_OnCustomerUpdated);
+                MessageDispatch.CustomerUpdatedMsgKey, MessageDispatch_CustomerUpdated);
             _controller = new CustomerController();
         }
 
@@ -68,13 +68,13 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
         /// The message may come from a worker thread, so the bound list and its cells are read and
         /// changed on the main thread.
         /// </summary>
-        private void MessageDispatcher_OnCustomerUpdated(object sender, Customer customer) => Device.BeginInvokeOnMainThread(() =>
+        private void MessageDispatch_CustomerUpdated(object sender, Customer customer) => Device.BeginInvokeOnMainThread(() =>
         {
-            var c = CustomerCellViewModels?.FirstOrDefault(x => x.GUID == customer.GUID);
+            var cellViewModel = CustomerCellViewModels?.FirstOrDefault(x => x.GUID == customer.GUID);
 
             // A customer not listed, such as one just added or one sent before the first load,
             // reloads the list with the current search text.
-            if (c == null)
+            if (cellViewModel == null)
             {
                 GetCustomers(SearchBar.Text);
                 return;
@@ -82,26 +82,26 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 
             if (!customer.IsActive)
             {
-                CustomerCellViewModels.Remove(c);
+                CustomerCellViewModels.Remove(cellViewModel);
                 // Removing from the same list instance raises no property change, so a new list is
                 // assigned to make the ListView's ItemsSource binding refresh and drop the row.
                 CustomerCellViewModels = new List<CustomerCellViewModel>(CustomerCellViewModels);
                 return;
             }
 
-            c.OnUpdateCustomer(customer);
+            cellViewModel.OnUpdateCustomer(customer);
         });
         void CustomerListView_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
             if (e.SelectedItem == null) return;
-            var c = e.SelectedItem as CustomerCellViewModel;
+            var cellViewModel = e.SelectedItem as CustomerCellViewModel;
 
-            if (c == null) return;
+            if (cellViewModel == null) return;
 
             // Clearing the selection lets tapping the same customer again raise ItemSelected; the
             // resulting null selection is ignored above.
             CustomerListView.SelectedItem = null;
-            CustomerSelected?.Invoke(this, c.Customer);
+            CustomerSelected?.Invoke(this, cellViewModel.Customer);
         }
 
         void SyncWithServer()

@@ -17,7 +17,6 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 		/// Callers on dark backgrounds switch the label to ColorFour; nothing switches it back.
 		/// </summary>
 		public void UseLightText(){
-			var theme = new Theme ();
 			BridaVanLabel.TextColor = Color.FromHex(Theme.Instance.ColorFour);
 		}
 	}

@@ -96,8 +96,8 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 		{
            // Reads the current orientation so the status-bar padding is right before the first
            // rotation message arrives.
-           var devideOrientation = DependencyService.Get<IDeviceOrientation>().GetOrientation();
-           this.OnDeviceRotated(devideOrientation);
+           var deviceOrientation = DependencyService.Get<IDeviceOrientation>().GetOrientation();
+           this.OnDeviceRotated(deviceOrientation);
 
             // Android never shows the back button, whatever the caller asks for.
             if (Device.RuntimePlatform == Device.Android) showBackButton = false;
@@ -224,12 +224,12 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
 			this.syncNoInternetIcon.IsVisible = !e.IsConnected;
         }
 
-        private void OnDeviceRotated(DeviceOrientations deviceOrientations)
+        private void OnDeviceRotated(DeviceOrientations deviceOrientation)
         {
             // Undefined is treated as portrait, so the padding falls back to the 20 used at
             // start-up.
-            if (deviceOrientations == DeviceOrientations.Portrait ||
-                deviceOrientations == DeviceOrientations.Undefined)
+            if (deviceOrientation == DeviceOrientations.Portrait ||
+                deviceOrientation == DeviceOrientations.Undefined)
             {
                 this.OnRotatedToPortrait();
             }

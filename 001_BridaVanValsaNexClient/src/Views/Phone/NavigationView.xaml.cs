@@ -35,7 +35,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
             HeaderView.HeaderButton_Tapped += HeaderView_HeaderButton_Tapped;
         }
 
-        async void Handle_Clicked(object sender, EventArgs e)
+        async void CalendarButton_Clicked(object sender, EventArgs e)
         {
             // The menu closes only after the page push finishes, so it stays on screen during the
             // transition.
@@ -43,30 +43,28 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
             CloseNavigationView();
         }
 
-        async void Handle_Clicked1(object sender, EventArgs e)
+        async void CustomersButton_Clicked(object sender, EventArgs e)
         {
             await _navigation.PushAsync(new CustomersPage(), true);
             CloseNavigationView();
         }
 
-        async void Handle_Clicked2(object sender, EventArgs e)
+        async void SalesButton_Clicked(object sender, EventArgs e)
         {
             await _navigation.PushAsync(new SalesHistoryPage(), true);
             CloseNavigationView();
         }
 
-        async void Handle_Clicked3(object sender, EventArgs e)
+        async void AccountButton_Clicked(object sender, EventArgs e)
         {
             await _navigation.PushAsync(new AccountPage(), true);
             CloseNavigationView();
         }
 
-        async void Handle_Clicked4(object sender, EventArgs e)
+        async void SignoutButton_Clicked(object sender, EventArgs e)
         {
-            var authenticationService = new AuthenticationService();
-            authenticationService.LogOut();
-            var loginPage = new LoginOrSignUpPage();
-            await _navigation.PushAsync(loginPage, true);
+            new AuthenticationService().LogOut();
+            await _navigation.PushAsync(new LoginOrSignUpPage(), true);
             // Hidden at once without the fade; Opacity is reset to 0 so the next
             // ShowNavigationView fades in from fully transparent.
             this.IsVisible = false;
@@ -76,23 +74,23 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
         /// <summary>
         /// When the device cannot send email, nothing happens and the user gets no message.
         /// </summary>
-        void Handle_Clicked5(object sender, EventArgs e)
+        void FeedbackButton_Clicked(object sender, EventArgs e)
         {
-            var task = Plugin.Messaging.CrossMessaging.Current.EmailMessenger;
-            if (task.CanSendEmail)
+            var emailMessenger = Plugin.Messaging.CrossMessaging.Current.EmailMessenger;
+            if (emailMessenger.CanSendEmail)
             {
                 // The subject names the app and the runtime platform, so feedback can be sorted by
                 // platform.
-                task.SendEmail(Settings.SupportEmail, string.Format("Feedback {0} on {1}", Settings.AppName, Device.RuntimePlatform), null);
+                emailMessenger.SendEmail(Settings.SupportEmail, string.Format("Feedback {0} on {1}", Settings.AppName, Device.RuntimePlatform), null);
             }
         }
 
-        void Handle_Clicked6(object sender, EventArgs e)
+        void PrivacyButton_Clicked(object sender, EventArgs e)
         {
             Device.OpenUri(new Uri(Settings.PrivacyUrl));
         }
 
-        async void Handle_Clicked7(object sender, EventArgs e)
+        async void ShareButton_Clicked(object sender, EventArgs e)
         {
 	        // On platforms without share support, the tap does nothing.
 	        if (CrossShare.IsSupported)

@@ -96,7 +96,7 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
                 e =>
                 {
                     var page = new SelectCustomerPage();
-                    page.SelectedCustomer += (obj, customer) =>
+                    page.SelectedCustomer += (sender, customer) =>
                     {
                         // Choosing a different customer clears any appointment, because an
                         // appointment belongs to the previously chosen customer.
@@ -304,11 +304,11 @@ namespace BridaVan.ValsaNex.Client.Views.Phone
         /// </summary>
         private void OnMessageDispatch_AppointmentUpdated(MessageDispatch sender, Appointment appointment) => Device.BeginInvokeOnMainThread(() =>
         {
-            var appointmentViewModel = ViewModel?.GetAppointment();
+            var currentAppointment = ViewModel?.GetAppointment();
 
             // Ignore updates for appointments other than the one being checked out, and do nothing
             // when no appointment is selected.
-            if (appointmentViewModel == null || appointmentViewModel.GUID != appointment.GUID)
+            if (currentAppointment == null || currentAppointment.GUID != appointment.GUID)
                 return;
 
             // An appointment that has become inactive is dropped, but the customer is kept.

@@ -92,7 +92,7 @@ namespace BridaVan.ValsaNex.Client.Pages.AccountPages.Phone
 
             // The empty grid sits behind the content, so taps outside the entries land on it and
             // close the keyboard.
-            DismissKeybaordButton.GestureRecognizers.Add(tgr);
+            DismissKeyboardButton.GestureRecognizers.Add(tgr);
 
             PhoneNumberTextBox.TextChanged += PhoneNumberTextBox_TextChanged;
 

@@ -38,7 +38,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
             };
 
             AddCustomerView.OnCustomerCreated += AddCustomerView_OnCustomerCreated;
-            AddCustomerView.OnUnauthorizedAccessExceptionOccured += AddCustomerView_OnUnauthorizedAccessExceptionOccured;
+            AddCustomerView.OnUnauthorizedAccessExceptionOccurred += AddCustomerView_OnUnauthorizedAccessExceptionOccurred;
             AddCustomerView.OnNavigateToPage += AddCustomerView_OnNavigateToPage;
             AddCustomerView.OnDisplayAlert += (sender, message) =>
             {
@@ -54,7 +54,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
             Navigation.RemovePage(this);
         }
 
-        async void AddCustomerView_OnUnauthorizedAccessExceptionOccured(object sender, System.EventArgs e)
+        async void AddCustomerView_OnUnauthorizedAccessExceptionOccurred(object sender, System.EventArgs e)
         {
             await Navigation.PushAsync(new LoginOrSignUpPage());
         }

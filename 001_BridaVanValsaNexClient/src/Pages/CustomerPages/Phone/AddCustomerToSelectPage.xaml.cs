@@ -40,7 +40,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 			};
 
 			AddCustomerView.OnCustomerCreated += AddCustomerView_OnCustomerCreated;
-			AddCustomerView.OnUnauthorizedAccessExceptionOccured += AddCustomerView_OnUnauthorizedAccessExceptionOccured;
+			AddCustomerView.OnUnauthorizedAccessExceptionOccurred += AddCustomerView_OnUnauthorizedAccessExceptionOccurred;
 			AddCustomerView.OnNavigateToPage += AddCustomerView_OnNavigateToPage;
 			AddCustomerView.OnDisplayAlert += (sender, message) => { DisplayAlert(Settings.AppName, message, "Ok"); };
 		}
@@ -53,7 +53,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 			await Navigation.PopAsync(true);
 		}
 
-		private async void AddCustomerView_OnUnauthorizedAccessExceptionOccured(object sender, EventArgs e)
+		private async void AddCustomerView_OnUnauthorizedAccessExceptionOccurred(object sender, EventArgs e)
 		{
 			await Navigation.PushAsync(new Pages.LoginPages.LoginOrSignUpPage());
 		}

@@ -94,7 +94,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 				NotesTextBox.Unfocus ();
 			};
 
-			DismissKeybaordButton.GestureRecognizers.Add (tapGestureRecognizer);
+			DismissKeyboardButton.GestureRecognizers.Add (tapGestureRecognizer);
 
 			_controller = new CustomerController ();
 

@@ -100,13 +100,13 @@ namespace BridaVan.ValsaNex.Client.Pages.SalesHistoryPages.Phone
 
 			this._customer = customer;
 
-			foreach (var cellView in this.TransactionCellViewModels) {
-				if (cellView.CustomerGUID() != customer.GUID) {
+			foreach (var cellViewModel in this.TransactionCellViewModels) {
+				if (cellViewModel.CustomerGUID() != customer.GUID) {
 					continue;
 				}
 
 				Device.BeginInvokeOnMainThread(() => {
-					cellView.UpdateCustomer(customer);
+					cellViewModel.UpdateCustomer(customer);
 				});
 			}
 		}
@@ -123,14 +123,14 @@ namespace BridaVan.ValsaNex.Client.Pages.SalesHistoryPages.Phone
 			if (e.SelectedItem == null)
 				return;
 
-			if (!(e.SelectedItem is TransactionCellViewModel t))
+			if (!(e.SelectedItem is TransactionCellViewModel cellViewModel))
 				return;
 
 			// Clearing the selection lets the same row be tapped again; it raises ItemSelected
 			// once more with a null item, which the check above ignores.
 			TransactionListView.SelectedItem = null;
 
-			var transaction = t.GetTransaction();
+			var transaction = cellViewModel.GetTransaction();
 
 			// Only Square payments have a details page; selecting any other row does nothing.
 			if (transaction.PaymentGateway == PaymentGateway.Square) {
@@ -145,17 +145,17 @@ namespace BridaVan.ValsaNex.Client.Pages.SalesHistoryPages.Phone
 
 			var transactions = _controller.GetTransactions(_customer, fromDate, toDate);
 
-			var transactionsCellViewModel = new List<TransactionCellViewModel>();
+			var transactionCellViewModels = new List<TransactionCellViewModel>();
 
 			foreach (var transaction in transactions)
 			{
 				var transactionCellViewModel = new TransactionCellViewModel(transaction);
-				transactionsCellViewModel.Add(transactionCellViewModel);
+				transactionCellViewModels.Add(transactionCellViewModel);
 			}
 
 			// The list is not observable, so a new list is assigned, and the setter raises the
 			// change the ListView binding needs.
-			this.TransactionCellViewModels = new List<TransactionCellViewModel>(transactionsCellViewModel);
+			this.TransactionCellViewModels = new List<TransactionCellViewModel>(transactionCellViewModels);
 		}
 
 		private void DateRangePickerView_OnSelectedDateRange(object sender, EventArgs e)

@@ -110,15 +110,15 @@ namespace BridaVan.ValsaNex.Client.Pages.SalesHistoryPages.Phone
             if (customer == null || customer.GUID == Guid.Empty)
                 return;
 
-            foreach (var cellView in TransactionCellViewModels)
+            foreach (var cellViewModel in TransactionCellViewModels)
             {
-                if (cellView.CustomerGUID() == customer.GUID)
+                if (cellViewModel.CustomerGUID() == customer.GUID)
                 {
                     // The message may arrive on a background thread, so each matching cell is
                     // updated on the main thread.
                     Device.BeginInvokeOnMainThread(() =>
                     {
-                        cellView.UpdateCustomer(customer);
+                        cellViewModel.UpdateCustomer(customer);
                     });
                 }
             }

@@ -62,7 +62,7 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareLocationPages.Phone {
             // Local locations are shown first; the background sync below reloads them only when it
             // reports a change.
             GetLocations();
-            SynWithServer();
+            SyncWithServer();
         }
 
         void HeaderView_AddButton_Tapped(object sender, EventArgs e)
@@ -97,7 +97,7 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareLocationPages.Phone {
             Analytics.TrackEvent("Location, Location selected");
         }
 
-        public void SynWithServer()
+        public void SyncWithServer()
         {
             // The server sync blocks, so it runs off the UI thread; every UI touch from here is
             // marshalled back with BeginInvokeOnMainThread.
@@ -108,9 +108,9 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareLocationPages.Phone {
 	                if (_controller.SyncLocationsWithServer()) 
 						Device.BeginInvokeOnMainThread(GetLocations);
                 }
-                catch (ModalException ms)
+                catch (ModalException ex)
                 {
-                    Device.BeginInvokeOnMainThread(() => DisplayAlert(Settings.AppName, ms.Message, "Ok"));
+                    Device.BeginInvokeOnMainThread(() => DisplayAlert(Settings.AppName, ex.Message, "Ok"));
                 }
                 catch (UnauthorizedAccessException)
                 {
@@ -135,19 +135,19 @@ namespace BridaVan.ValsaNex.Client.Pages.SquareLocationPages.Phone {
         {
             try
             {
-                var _squareLocationCellViewModels = new List<SquareLocationCellViewModel>();
+                var squareLocationCellViewModels = new List<SquareLocationCellViewModel>();
 
-                foreach (var l in _controller.GetLocations())
+                foreach (var location in _controller.GetLocations())
                 {
-                    var squareLocationCellViewModel = new SquareLocationCellViewModel(l);
-                    _squareLocationCellViewModels.Add(squareLocationCellViewModel);
+                    var squareLocationCellViewModel = new SquareLocationCellViewModel(location);
+                    squareLocationCellViewModels.Add(squareLocationCellViewModel);
                 }
 
-                LocationCellViewModels = _squareLocationCellViewModels;
+                LocationCellViewModels = squareLocationCellViewModels;
             }
-            catch (ModalException ms)
+            catch (ModalException ex)
             {
-                Device.BeginInvokeOnMainThread(() => DisplayAlert(Settings.AppName, ms.Message, "Ok"));
+                Device.BeginInvokeOnMainThread(() => DisplayAlert(Settings.AppName, ex.Message, "Ok"));
             }
             catch (UnauthorizedAccessException)
             {
