@@ -261,10 +261,7 @@ namespace BridaVan.ValsaNex.Client.Pages.CustomerPages.Phone
 				await file.GetStream().CopyToAsync(ms);
 				byte[] imageBytes = ms.ToArray();
 				ms.Dispose();
-				await Navigation.PushModalAsync(new ImageCropPage(
-					imageBytes,
-					this
-				), true);
+				await Navigation.PushModalAsync(new ImageCropPage(imageBytes, this), true);
 			}
 			catch (ModalException ex)
 			{
